@@ -1,10 +1,10 @@
 using UnityEngine;
 using UnityScript.Lang;
 /// <summary>
-/// Test driver for a computer car that steers towards waypoints and applies the same torque to all
+/// Computer car that steers towards waypoints and applies the same torque to all
 /// four wheels.
 /// </summary>
-public class Prueba : MonoBehaviour {
+public class ControlMonoplazaIA : MonoBehaviour {
 	private string nombre_piloto;
 	private Texture2D icono_piloto;
 	public WheelCollider rueda_delantera_izquierda;
@@ -38,6 +38,7 @@ public class Prueba : MonoBehaviour {
 	float tiempo_ejecucion_bloque_codigo;
 	bool en_pitlane;
 	int numero_paradas;
+	int carril;
 	public Waypoint active_waypoint;
 	public string waypoint_string;
 	GameObject objeto_waypoint;
@@ -48,6 +49,31 @@ public class Prueba : MonoBehaviour {
 
 	GestionarSalida script_gestionar_salida;
 	public ParametrosCocheIA script_parametros_coche;
+
+	public virtual void SetNombrePiloto ( string nombre ) {
+		
+		nombre_piloto = nombre;
+	}
+	
+	public virtual void SetIconoPiloto ( Texture2D icono ) {
+		
+		icono_piloto = icono;
+	}
+	
+	public virtual void SetEngineTorqueBase ( int engine_torque ) {
+		
+		engine_torque_base = engine_torque;
+	}
+	
+	public virtual void SetEnPitlane ( bool pitlane ) {
+		
+		en_pitlane = pitlane;
+	}
+	
+	public virtual void SetCarril ( int c ) {
+		
+		carril = c;
+	}
 
 	public virtual void Awake () {
 		
