@@ -99,6 +99,7 @@ public class EscenaResumenGP : MonoBehaviour
 
 	public virtual void Start()
 	{
+		EstablecerDineroConseguido();
 		// The coroutine runs up to its first yield straight away. So dinero_total is set before
 		// AjustarGUI reads it.
 		StartCoroutine_Auto(EstablecerDineroTotal());
@@ -226,6 +227,29 @@ public class EscenaResumenGP : MonoBehaviour
 		else
 		{
 			puntos_conseguidos = 0;
+		}
+	}
+
+	/// <summary>
+	/// Every finish pays; the first three places pay much more.
+	/// </summary>
+	public virtual void EstablecerDineroConseguido()
+	{
+		if (VariablesGlobales.posicion_player_ultima_carrera == 1)
+		{
+			dinero_conseguido = 10000;
+		}
+		else if (VariablesGlobales.posicion_player_ultima_carrera == 2)
+		{
+			dinero_conseguido = 7500;
+		}
+		else if (VariablesGlobales.posicion_player_ultima_carrera == 3)
+		{
+			dinero_conseguido = 5000;
+		}
+		else
+		{
+			dinero_conseguido = 2000;
 		}
 	}
 

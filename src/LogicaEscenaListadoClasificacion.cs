@@ -23,6 +23,11 @@ public class LogicaEscenaListadoClasificacion : MonoBehaviour
 
 	public GUIText titulo;
 
+	public virtual void Start()
+	{
+		AjustarGUI();
+	}
+
 	public virtual void Update()
 	{
 		for (int i = 0; i < Input.touchCount; i++)
@@ -88,6 +93,8 @@ public class LogicaEscenaListadoClasificacion : MonoBehaviour
 
 	public virtual void AjustarGUI()
 	{
+		titulo.text = TextoJuego.informacion_listado_configuracion_parrilla;
+		guitext_boton_menu_principal.text = TextoJuego.boton_menu_principal;
 	}
 
 	public virtual void ActivarSonidoBoton()

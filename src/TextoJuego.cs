@@ -699,12 +699,9 @@ public class TextoJuego : MonoBehaviour {
 		"Promedio puntos por carrera = Puntos totales/Nº Carreras\nValoracion del Piloto = Promedio puntos por carrera / 2.5",		// Espańol
 		"Career average points = Total points/Races\nPilot Rating = Career average points / 2.5"					// Ingles
 	};
-	/// <summary>
-	/// Both entries are the Spanish sentence, so choosing English still shows Spanish here.
-	/// </summary>
 	[System.NonSerialized] public static string[] array_informacion_listado_configuracion_parrilla = {
 		"Lista ordenada de mejor a peor piloto",					// Espańol
-		"Lista ordenada de mejor a peor piloto"					// Ingles
+		"List sorted from best to worst pilot"					// Ingles
 	};
 	[System.NonSerialized] public static string[] array_circuito = {
 		"Circuito",					// Espańol
