@@ -17,7 +17,7 @@ public class VariablesGlobales {
 	public static int numero_vueltas_seleccionadas = 10;
 	public static float multiplicador_vueltas = 0.5f;
 	public static int posicion_player_ultima_carrera;
-	public static int[] array_indice_pilotos_ganadores = new int[3];
+	public static int[] array_indice_pilotos_ganadores = { 1, 2, 3 };
 	public static string[] array_nombres_pilotos_predeterminados = {
 		"Alonso Vidal", "Marco Rossi", "Lukas Becker", "Pierre Laurent", "James Carter", "Kenji Sato",
 		"Joao Silva", "Erik Lindqvist", "Tomas Novak", "Diego Herrera", "Sean Murphy"

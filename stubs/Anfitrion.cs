@@ -28,6 +28,7 @@ namespace UnityEngine
 		internal static string nivel_pedido;
 		internal static readonly List<string> sonidos = new List<string>();
 		internal static readonly List<string> dibujos = new List<string>();
+		internal static readonly List<string> errores = new List<string>();
 		internal static readonly Dictionary<int, float> deslizadores = new Dictionary<int, float>();
 		internal static int deslizadores_dibujados;
 
@@ -50,6 +51,17 @@ namespace UnityEngine
 		public static IList<string> Sonidos { get { return sonidos; } }
 
 		/// <summary>
+		/// Exceptions the scripts threw; as in Unity, each is logged and the frame goes on.
+		/// </summary>
+		public static IList<string> Errores { get { return errores; } }
+
+		static void RegistrarError(Exception e)
+		{
+			errores.Add(e.ToString());
+			Console.Error.WriteLine(e);
+		}
+
+		/// <summary>
 		/// Empties the scene, as Unity does when it loads another; saved and static game state stay.
 		/// </summary>
 		public static void NuevaEscena()
@@ -61,7 +73,6 @@ namespace UnityEngine
 			deslizadores.Clear();
 			Input.toques = new Touch[0];
 			nivel_pedido = null;
-			Time.timeScale = 1;
 		}
 
 		public static void RegistrarRecurso(string ruta, Object recurso)
@@ -135,9 +146,12 @@ namespace UnityEngine
 				Llamar(b, "OnEnable");
 		}
 
+		static readonly Dictionary<(Type, string), MethodInfo> metodos = new Dictionary<(Type, string), MethodInfo>();
+
 		internal static object Llamar(Behaviour b, string metodo, params object[] argumentos)
 		{
-			MethodInfo m = b.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, argumentos.Select(a => a.GetType()).ToArray(), null);
+			if (!metodos.TryGetValue((b.GetType(), metodo), out MethodInfo m))
+				metodos[(b.GetType(), metodo)] = m = b.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, argumentos.Select(a => a.GetType()).ToArray(), null);
 			if (m == null)
 				return null;
 			try
@@ -146,8 +160,8 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e)
 			{
-				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-				throw;
+				RegistrarError(e.InnerException);
+				return null;
 			}
 		}
 
@@ -160,8 +174,16 @@ namespace UnityEngine
 
 		static bool Avanzar(Corrutina c)
 		{
-			if (!c.rutina.MoveNext())
+			try
+			{
+				if (!c.rutina.MoveNext())
+					return false;
+			}
+			catch (Exception e)
+			{
+				RegistrarError(e);
 				return false;
+			}
 			var espera = c.rutina.Current as WaitForSeconds;
 			c.espera = espera == null ? 0 : espera.segundos;
 			return true;

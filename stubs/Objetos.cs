@@ -19,6 +19,14 @@ namespace UnityEngine
 			return !ReferenceEquals(o, null);
 		}
 
+		/// <summary>
+		/// The components of that type on active objects, in the order the objects were made.
+		/// </summary>
+		public static Object[] FindObjectsOfType(Type type)
+		{
+			return Anfitrion.Activos().SelectMany(g => g.componentes).Where(c => type.IsInstanceOfType(c)).ToArray();
+		}
+
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			return Anfitrion.Instanciar((GameObject)original, position, rotation);
@@ -69,6 +77,11 @@ namespace UnityEngine
 		public Component GetComponent(Type type)
 		{
 			return componentes.FirstOrDefault(c => type.IsInstanceOfType(c));
+		}
+
+		public Component[] GetComponents(Type type)
+		{
+			return componentes.Where(c => type.IsInstanceOfType(c)).ToArray();
 		}
 
 		public Component GetComponent(string type)
@@ -178,6 +191,13 @@ namespace UnityEngine
 		{
 			get { return padre == null ? localRotation : padre.rotation * localRotation; }
 			set { localRotation = padre == null ? value : Quaternion.Inverse(padre.rotation) * value; }
+		}
+
+		public int childCount { get { return hijos.Count; } }
+
+		public Transform GetChild(int index)
+		{
+			return hijos[index];
 		}
 
 		public Transform Find(string name)
