@@ -183,21 +183,15 @@ public static class Escenas
 		}
 		if (typeof(MonoBehaviour).IsAssignableFrom(tipo))
 			return propio.GetComponent(tipo) ?? Todos(contenedor).Select(g => g.GetComponent(tipo)).FirstOrDefault(c => c != null);
-		if (tipo == typeof(GameObject))
+		if (tipo == typeof(GameObject) || typeof(Component).IsAssignableFrom(tipo))
 		{
 			GameObject go = Nuevo(nombre, contenedor);
-			if (nombre.StartsWith("boton_"))
-				Imagen(go);
 			go.SetActive(!inactivos.Any(nombre.StartsWith));
-			return go;
-		}
-		if (tipo == typeof(Transform))
-			return Nuevo(nombre, contenedor).transform;
-		if (tipo == typeof(GUITexture))
-			return Imagen(Nuevo(nombre, contenedor));
-		if (typeof(Component).IsAssignableFrom(tipo))
-		{
-			Component c = Nuevo(nombre, contenedor).AddComponent(tipo);
+			if (tipo == typeof(GUITexture) || nombre.StartsWith("boton_"))
+				Imagen(go);
+			if (tipo == typeof(GameObject))
+				return go;
+			Component c = go.GetComponent(tipo) ?? go.AddComponent(tipo);
 			if (c is AudioSource sonido)
 				sonido.clip = new AudioClip { name = nombre, length = 0.1f };
 			return c;

@@ -53,7 +53,11 @@ public class VariablesGlobales {
 		return PlayerPrefs.GetInt("ControlSeleccionado", 0);
 	}
 
+	/// <summary>
+	/// The chosen layout becomes the current one too, so Controles lays it out at once.
+	/// </summary>
 	public static void SetControlSeleccionadoGuardado ( int control ) {
+		control_seleccionado = control;
 		PlayerPrefs.SetInt("ControlSeleccionado", control);
 	}
 
