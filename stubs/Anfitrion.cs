@@ -26,17 +26,14 @@ namespace UnityEngine
 		static int fotograma;
 		internal static readonly Dictionary<string, Object> recursos = new Dictionary<string, Object>();
 		internal static string nivel_pedido;
-		internal static readonly List<string> sonidos = new List<string>();
 		internal static readonly List<string> dibujos = new List<string>();
 		internal static readonly List<string> errores = new List<string>();
 		internal static readonly Dictionary<int, float> deslizadores = new Dictionary<int, float>();
 		internal static int deslizadores_dibujados;
 
 		/// <summary>
-		/// The last scene a script asked for, until the host takes it.
+		/// The scene a script asked for with Application.LoadLevel, if any; the host loads it.
 		/// </summary>
-		public static string NivelPedido { get { return nivel_pedido; } }
-
 		public static string TomarNivelPedido()
 		{
 			string n = nivel_pedido;
@@ -45,10 +42,9 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// What the last frame's OnGUI drew, and every clip played so far.
+		/// What the last frame's OnGUI drew.
 		/// </summary>
 		public static IList<string> Dibujos { get { return dibujos; } }
-		public static IList<string> Sonidos { get { return sonidos; } }
 
 		/// <summary>
 		/// Exceptions the scripts threw; as in Unity, each is logged and the frame goes on.

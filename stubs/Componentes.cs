@@ -69,11 +69,10 @@ namespace UnityEngine
 		public bool mute;
 
 		/// <summary>
-		/// Nothing sounds: the play is only recorded.
+		/// Nothing sounds.
 		/// </summary>
 		public void PlayOneShot(AudioClip clip, float volumeScale)
 		{
-			Anfitrion.sonidos.Add(clip == null ? name : clip.name);
 		}
 
 		public void PlayOneShot(AudioClip clip)

@@ -53,12 +53,9 @@ namespace UnityEngine
 			Anfitrion.Registrar(this);
 		}
 
-		public GameObject() : this("New Game Object") { }
-
 		public Transform transform { get; private set; }
 		public string tag { get; set; }
 		public GameObject gameObject { get { return this; } }
-		public bool activeSelf { get { return activo; } }
 
 		public bool activeInHierarchy
 		{
@@ -101,11 +98,6 @@ namespace UnityEngine
 			componentes.Add(c);
 			Anfitrion.Despertar(c);
 			return c;
-		}
-
-		public T AddComponent<T>() where T : Component
-		{
-			return (T)AddComponent(typeof(T));
 		}
 
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
