@@ -166,7 +166,6 @@ namespace UnityEngine
 	public struct Matrix4x4
 	{
 		internal float angulo;
-		internal Vector2 pivote;
 	}
 
 	public static class Mathf

@@ -159,7 +159,6 @@ namespace UnityEngine
 		public static void RotateAroundPivot(float angle, Vector2 pivotPoint)
 		{
 			GUI.matriz.angulo += angle;
-			GUI.matriz.pivote = pivotPoint;
 		}
 	}
 
