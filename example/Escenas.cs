@@ -17,6 +17,8 @@ public static class Escenas
 	public static string UltimoNivelPedido;
 	static int huecos;
 	static readonly string[] inactivos = { "particulas_", "estela_", "panel_", "hud_final", "icono_" };
+	// The pause menu's own objects are saved hidden, but for what Continue shows.
+	static readonly string[] visibles_pausa = { "boton_menu_ajustes", "boton_cambio_camara", "minimap", "controles", "grupo_hud" };
 
 	static readonly Dictionary<string, Type[]> scripts = new Dictionary<string, Type[]>
 	{
@@ -66,7 +68,13 @@ public static class Escenas
 	static void ConstruirCarrera(GameObject raiz, GameObject logica)
 	{
 		Nuevo("IndicadorTrasero", raiz).AddComponent(typeof(IndicadorTrasero));
-		((EfectoAguaCamara)Nuevo("EfectoAguaCamara", raiz).AddComponent(typeof(EfectoAguaCamara))).speed = 1;
+		GameObject lluvia = Nuevo("particulas_lluvia", raiz);
+		lluvia.SetActive(false);
+		((EfectoAguaCamara)Nuevo("EfectoAguaCamara", lluvia).AddComponent(typeof(EfectoAguaCamara))).speed = 1;
+		GameObject textos = Nuevo("textos", raiz);
+		Nuevo("guitext_ayuda_direccion", textos);
+		Nuevo("guitext_restaurar_configuracion", textos);
+		textos.SetActive(false);
 		Nuevo("Luz_1", raiz).AddComponent(typeof(Light));
 		for (int i = 1; i <= 12; i++)
 			Nuevo("Punto_" + i, raiz).transform.position = new Vector3(i % 2 * 4, 0, -i * 8);
@@ -160,18 +168,18 @@ public static class Escenas
 
 	/// <summary>
 	/// Fills every empty public field of the scripts under contenedor, as Unity's inspector would
-	/// from a scene: a script reference points at the one already there, anything else is a blank
-	/// object named after the field, made inside contenedor.
+	/// from a scene: a script reference points at the one already there, anything else at the object
+	/// of the field's name inside contenedor, made blank if there is none.
 	/// </summary>
 	static void Rellenar(GameObject contenedor)
 	{
 		foreach (MonoBehaviour script in Todos(contenedor).SelectMany(g => g.GetComponents(typeof(MonoBehaviour))).ToList())
 			foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
 				if (f.GetValue(script) == null)
-					f.SetValue(script, Valor(f.FieldType, f.Name, script.gameObject, contenedor));
+					f.SetValue(script, Valor(f.FieldType, f.Name, script, contenedor));
 	}
 
-	static object Valor(Type tipo, string nombre, GameObject propio, GameObject contenedor)
+	static object Valor(Type tipo, string nombre, MonoBehaviour propio, GameObject contenedor)
 	{
 		if (tipo.IsArray && !tipo.GetElementType().IsValueType)
 		{
@@ -185,10 +193,14 @@ public static class Escenas
 			return propio.GetComponent(tipo) ?? Todos(contenedor).Select(g => g.GetComponent(tipo)).FirstOrDefault(c => c != null);
 		if (tipo == typeof(GameObject) || typeof(Component).IsAssignableFrom(tipo))
 		{
-			GameObject go = Nuevo(nombre, contenedor);
-			go.SetActive(!inactivos.Any(nombre.StartsWith));
-			if (tipo == typeof(GUITexture) || nombre.StartsWith("boton_"))
-				Imagen(go);
+			GameObject go = Todos(contenedor).FirstOrDefault(g => g.name == nombre);
+			if (go == null)
+			{
+				go = Nuevo(nombre, contenedor);
+				go.SetActive(!inactivos.Any(nombre.StartsWith) && !(propio is MenuAjustes_Y_Pausa && !visibles_pausa.Contains(nombre)));
+				if (tipo == typeof(GUITexture) || nombre.StartsWith("boton_"))
+					Imagen(go);
+			}
 			if (tipo == typeof(GameObject))
 				return go;
 			Component c = go.GetComponent(tipo) ?? go.AddComponent(tipo);
@@ -214,6 +226,11 @@ public static class Escenas
 		string nivel = Anfitrion.TomarNivelPedido();
 		if (nivel == null)
 			return;
+		if (nivel == "ESCENA_INTERMEDIA_INTERSTICIAL")
+		{
+			Publicidad.MostrarIntersticialAdmob();
+			nivel = "MENU_PRINCIPAL";
+		}
 		UltimoNivelPedido = nivel;
 		if (Existe(nivel))
 			Cargar(nivel);

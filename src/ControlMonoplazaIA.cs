@@ -135,10 +135,10 @@ public class ControlMonoplazaIA : MonoBehaviour {
 		rueda_delantera_derecha.steerAngle = rueda_delantera_izquierda.steerAngle;
 		NavigateTowardsWaypoint();
 		CambioDeMarchas();
-		// Torque uses the literal 221 rather than engine_torque_base or engine_torque_resultante.
+		// Torque is engine_torque_base, set from difficulty and grid rank.
 		// Each gear entry divides it, so array_marchas needs at least seven entries and none of
 		// them may be zero.
-		empuje = 221 / (array_marchas[marcha_actual]) * 1;
+		empuje = engine_torque_base / (array_marchas[marcha_actual]) * 1;
 		Debug.Log(empuje);
 		rueda_delantera_izquierda.motorTorque = empuje;
 		rueda_delantera_derecha.motorTorque = empuje;

@@ -198,7 +198,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                 this.mostrar_menu_ajustes = true;
                 this.boton_menu_ajustes_pulsado = false;
                 // Pausing freezes physics and time-based updates and mutes all audio through the
-                // listener. Both are set back to 1 only by the Continue branch.
+                // listener. Both are set back to 1 when the menu is left.
                 Time.timeScale = 0.0f;
                 AudioListener.volume = 0.0f;
                 this.boton_menu_ajustes.gameObject.SetActive(false);
@@ -321,8 +321,10 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                     this.mostrar_menu_ajustes = false;
                     this.boton_result_vuelta_rapida_pulsado = false;
                     VariablesGlobales.reproducir_musica_menus = true;
+                    Time.timeScale = 1.0f;
+                    AudioListener.volume = 1.0f;
                     // Goes straight to LoadLevel, skipping the cargando_escena guard in
-                    // CargarEscena; timeScale is still 0 at this point.
+                    // CargarEscena.
                     Application.LoadLevel("MENU_PRINCIPAL");
                 }
                 else if (this.boton_abandonar_pulsado == uno)
@@ -338,6 +340,8 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                     }
                     else
                     {
+                        Time.timeScale = 1.0f;
+                        AudioListener.volume = 1.0f;
                         if (VariablesGlobales.version == "Version_LITE")
                         {
                             this.CargarEscena("ESCENA_INTERMEDIA_INTERSTICIAL");

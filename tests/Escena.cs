@@ -25,6 +25,7 @@ public abstract class Escena : IDisposable
 			variables[i].SetValue(null, iniciales[i] is Array a ? a.Clone() : iniciales[i]);
 		PlayerPrefs.DeleteAll();
 		Time.timeScale = 1;
+		AudioListener.volume = 1;
 		TextoJuego.EstablecerIdioma(0);
 		UnityEngine.Random.InitState(7);
 		Anfitrion.Errores.Clear();

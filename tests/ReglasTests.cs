@@ -264,7 +264,9 @@ public class ReglasTests : Escena
 		Ordenes("var modo_juego VUELTA_RAPIDA", "escena ESCENA_CARRERA", "tocar boton_menu_ajustes");
 		Assert.Null(Objeto("boton_result_vuelta_rapida"));
 		Ordenes("tocar boton_abandonar");
-		Assert.Equal("ESCENA_INTERMEDIA_INTERSTICIAL", Escenas.UltimoNivelPedido);
+		Assert.Equal("MENU_PRINCIPAL", Escenas.UltimoNivelPedido);
+		Assert.Equal(1, Time.timeScale);
+		Assert.Equal(1, AudioListener.volume);
 		Ordenes("escena ESCENA_CARRERA");
 		Repetir(11, "checkpoint 0");
 		Ordenes("tocar boton_menu_ajustes");
@@ -272,6 +274,8 @@ public class ReglasTests : Escena
 		Ordenes("tocar boton_result_vuelta_rapida");
 		Assert.Equal("MENU_PRINCIPAL", Escenas.UltimoNivelPedido);
 		Assert.True(VariablesGlobales.reproducir_musica_menus);
+		Ordenes("escena ESCENA_DESARROLLO_COCHE", "tocar boton_escena_mejoras_motor", "esperar 0.2");
+		Assert.Equal("EscenaMejorasMotor", Escenas.UltimoNivelPedido);
 	}
 
 	[Fact]

@@ -120,7 +120,10 @@ public class TrabajosTests : Escena
 	[Fact]
 	public void Menu_de_pausa_para_el_juego_y_aplica_los_ajustes_al_continuar()
 	{
-		Ordenes("escena ESCENA_CARRERA", "tocar boton_menu_ajustes");
+		Ordenes("escena ESCENA_CARRERA");
+		Assert.Null(Objeto("boton_continuar"));
+		Ordenes("tocar boton_menu_ajustes");
+		Assert.NotNull(Objeto("boton_continuar"));
 		Assert.Equal(0, Time.timeScale);
 		Assert.Contains("deslizador 0: 1 [0.5, 1.5]", Anfitrion.Dibujos);
 		Ordenes("deslizar 0 1.4", "tocar boton_ayuda_direccion", "tocar boton_continuar");
@@ -129,6 +132,7 @@ public class TrabajosTests : Escena
 		Assert.Equal(1.4f, parametros.GetSensibilidadControles());
 		Assert.False(parametros.GetAyudaDireccion());
 		Assert.Empty(Anfitrion.Dibujos);
+		Assert.Null(Objeto("boton_continuar"));
 	}
 
 	[Fact]
@@ -150,18 +154,22 @@ public class TrabajosTests : Escena
 	[Fact]
 	public void Coche_de_la_IA_cambia_de_marcha_frena_con_el_aire_y_sigue_los_puntos()
 	{
+		float Empuje(int i) => GameObject.FindGameObjectWithTag("Player_IA_" + i).GetComponent<ControlMonoplazaIA>().script_parametros_coche.GetWheelColliderTraseroIzquierdo().motorTorque;
 		Ordenes("escena ESCENA_CARRERA");
 		var rival = GameObject.FindGameObjectWithTag("Player_IA_0");
 		var control = rival.GetComponent<ControlMonoplazaIA>();
 		rival.rigidbody.velocity = new Vector3(0, 0, 50);
 		Ordenes("esperar 0.04");
-		Assert.Equal(221 / 1.8f, control.script_parametros_coche.GetWheelColliderTraseroIzquierdo().motorTorque);
+		Assert.Equal(220 / 1.8f, Empuje(0));
+		Assert.Equal(180 / 3.2f, Empuje(10));
 		Assert.Equal(0.5f, rival.rigidbody.drag);
 		rival.transform.position = new Vector3(0, 0, 270);
 		Ordenes("esperar 0.06");
 		Assert.Equal("Waypoint_2", control.active_waypoint.name);
 		Assert.True(control.script_parametros_coche.GetWheelColliderDelanteroDerecho().steerAngle > 0);
 		Assert.Equal(190f, rival.GetComponent<ModificadorEngineTorqueIA>().EstablecerEngineTorque(200, TipoNeumatico.super_blandos, 10));
+		Ordenes("pref Dificultad 1", "escena ESCENA_CARRERA");
+		Assert.Equal(250 / 3.2f, Empuje(0));
 	}
 
 	[Fact]
@@ -207,7 +215,8 @@ public class TrabajosTests : Escena
 		Assert.Equal("Lista ordenada de mejor a peor piloto", Texto("titulo"));
 		Assert.Equal("Menu Principal", Texto("guitext_boton_menu_principal"));
 		Ordenes("tocar boton_menu_principal", "esperar 0.2");
-		Assert.Equal("ESCENA_INTERMEDIA_INTERSTICIAL", Escenas.UltimoNivelPedido);
+		Assert.Equal(1, Publicidad.intersticiales_pedidos);
+		Assert.Equal("Nuevo campeonato del mundo", Texto("guitext_boton_continuar_mundial"));
 	}
 
 	[Fact]
@@ -227,9 +236,15 @@ public class TrabajosTests : Escena
 	public void Gotas_de_agua_se_separan_y_vuelven_al_centro()
 	{
 		Ordenes("escena ESCENA_CARRERA", "esperar 1");
-		Assert.Equal(1.02f, Objeto("gota_derecha").transform.position.x, 3);
-		Assert.Equal(-1.02f, Objeto("gota_izquierda").transform.position.x, 3);
+		Assert.Equal(0, Objeto("gota_derecha").transform.position.x);
+		Ordenes("var clima lluvioso", "var lloviendo true", "var tiempo_inicio_lluvia 0", "var duracion_lluvia 5", "escena ESCENA_CARRERA", "esperar 1");
+		Assert.Equal(1f, Objeto("gota_derecha").transform.position.x, 3);
+		Assert.Equal(-1f, Objeto("gota_izquierda").transform.position.x, 3);
 		Ordenes("esperar 1");
 		Assert.InRange(Objeto("gota_derecha").transform.position.x, 0, 0.1f);
+		Ordenes("esperar 4");
+		float x = Objeto("gota_derecha").transform.position.x;
+		Ordenes("esperar 0.5");
+		Assert.Equal(x, Objeto("gota_derecha").transform.position.x);
 	}
 }
