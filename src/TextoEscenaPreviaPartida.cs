@@ -59,7 +59,7 @@ public class  TextoEscenaPreviaPartida : MonoBehaviour {
  			guitext_boton_cerrar_panel.text = TextoJuego.boton_aceptar;
 			guitext_boton_continuar_campeonato_del_mundo.text = TextoJuego.boton_continuar;
 			guitext_boton_configurar_coche.text = TextoJuego.boton_atras;
-			guitext_informacion_escena.text = TextoJuego.informacion_escena_precarga;
+			guitext_informacion_escena.text = TextoJuego.informacion_escena_previa_partida;
 			guitext_titulo_configuracion_seleccionada.text = TextoJuego.titulo_configuracion_seleccionada;
 			// This title takes the next-stop tyre caption, the same string the in-race screen
 			// uses.

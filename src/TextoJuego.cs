@@ -783,6 +783,10 @@ public class TextoJuego : MonoBehaviour {
 		"Aqui debes seleccionar el numero de vueltas del\nGran Premio.\n\nTen en cuenta que el rendimiento y desgaste\nde los neumaticos y gasolina en 20 vueltas,\nesta configurado para que sea la mitad,\nque en una carrera de 10 vueltas",				// Espańol
 		"Here you have to select the number of turns of\n the Grand Prix.\n\n Keep in mind that the performance and wear\n of the tires and gasoline in 20 laps,\nthis configured to make it half that in a\n race 10 laps."				// Ingles
 	};
+	[System.NonSerialized] public static string[] array_informacion_escena_previa_partida = {
+		"Elige el mapa motor, los reglajes de la transmision\ny los neumaticos con los que empezaras la carrera.",				// Espańol
+		"Choose the engine map, the transmission settings\nand the tyres you will start the race with."				// Ingles
+	};
 	[System.NonSerialized] public static string[] array_informacion_escena_mejoras_motor = {
 		"Realiza mejoras en el motor de tu monoplaza\npara aumentar su rendimiento en carrera",				// Espańol
 		"Performs improvements in the engine of your car,\n to increase their performance in the race."				// Ingles
@@ -1019,6 +1023,7 @@ public class TextoJuego : MonoBehaviour {
 	[System.NonSerialized] public static string informacion_escena_resumen_gp = array_informacion_escena_resumen_gp[0];
 	[System.NonSerialized] public static string informacion_escena_menu_circuitos = array_informacion_escena_menu_circuitos[0];
 	[System.NonSerialized] public static string informacion_escena_precarga = array_informacion_escena_precarga[0];
+	[System.NonSerialized] public static string informacion_escena_previa_partida = array_informacion_escena_previa_partida[0];
 	[System.NonSerialized] public static string informacion_escena_mejoras_motor = array_informacion_escena_mejoras_motor[0];
 	[System.NonSerialized] public static string informacion_escena_mejoras_transmision = array_informacion_escena_mejoras_transmision[0];
 	[System.NonSerialized] public static string informacion_escena_mejoras_neumaticos = array_informacion_escena_mejoras_neumaticos[0];
@@ -1237,6 +1242,7 @@ public class TextoJuego : MonoBehaviour {
 		informacion_escena_resumen_gp = array_informacion_escena_resumen_gp[indice_idioma];
 		informacion_escena_menu_circuitos = array_informacion_escena_menu_circuitos[indice_idioma];
 		informacion_escena_precarga = array_informacion_escena_precarga[indice_idioma];
+		informacion_escena_previa_partida = array_informacion_escena_previa_partida[indice_idioma];
 		informacion_escena_mejoras_motor = array_informacion_escena_mejoras_motor[indice_idioma];
 		informacion_escena_mejoras_transmision = array_informacion_escena_mejoras_transmision[indice_idioma];
 		informacion_escena_mejoras_neumaticos = array_informacion_escena_mejoras_neumaticos[indice_idioma];

@@ -20,8 +20,8 @@ public class Waypoint : MonoBehaviour {
 		{
 			
 			Debug.Log("This waypoint is not connected, you need to set the next waypoint!", this);
+			return;
 		}
-		// LookAt uses next, so a waypoint without next logs a warning and then throws here.
 		AlinearWaypoint();
 	}
 	
