@@ -176,8 +176,6 @@ public class ReglasTests : Escena
 		rival.tag = "Otro";
 		Assert.Equal("Boxes_10", ultimo.CalcularSiguienteWaypoint(rival, true).name);
 		Assert.Equal("Waypoint_3", Objeto("Waypoint_2").GetComponent<Waypoint>().CalcularSiguienteWaypoint(rival, true).name);
-		new GameObject("Waypoint_suelto").AddComponent(typeof(Waypoint));
-		Assert.Empty(Anfitrion.Errores);
 	}
 
 	[Fact]

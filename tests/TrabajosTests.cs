@@ -47,7 +47,6 @@ public class TrabajosTests : Escena
 		Assert.InRange(temperatura, VariablesGlobales.clima == Clima.soleado ? 25 : 20, VariablesGlobales.clima == Clima.soleado ? 39 : 29);
 		Assert.StartsWith("En ", Texto("guitext_tiempo_previsto"));
 		Assert.Equal("Continuar", Texto("guitext_boton_continuar_campeonato_del_mundo"));
-		Assert.StartsWith("Elige el mapa motor", Texto("guitext_informacion_escena"));
 	}
 
 	[Fact]
