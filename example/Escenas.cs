@@ -34,7 +34,7 @@ public static class Escenas
 		{ "EscenaMejorasSuspension", new[] { typeof(TextoEscenaMejorasSuspension) } },
 		{ "EscenaMejorasAerodinamica", new[] { typeof(TextoEscenaMejorasAerodinamica) } },
 		{ "ESCENA_PREVIA_PARTIDA", new[] { typeof(ClimaCarreraPrevia), typeof(TextoEscenaPreviaPartida) } },
-		{ "ESCENA_CARRERA", new[] { typeof(GameLogic), typeof(GUICarrera), typeof(bu), typeof(GestionarSalida), typeof(ClimaCarrera), typeof(ConfiguradorPartida),
+		{ "ESCENA_CARRERA", new[] { typeof(GameLogic), typeof(GUICarrera), typeof(CronometroCarrera), typeof(GestionarSalida), typeof(ClimaCarrera), typeof(ConfiguradorPartida),
 			typeof(ControlLucesTraseras), typeof(Controles), typeof(MenuAjustes_Y_Pausa), typeof(GestionSonidosEscena), typeof(CambioCamara), typeof(TextoEscenasJugables) } },
 		{ "ESCENA_RESUMEN_GP", new[] { typeof(EscenaResumenGP), typeof(TextoEscenaResumenGP), typeof(HUDDineroBarraSuperior) } },
 		{ "ESCENA_LISTADO_CLASIFICACION", new[] { typeof(LogicaEscenaListadoClasificacion) } },

@@ -16,7 +16,7 @@ public class GameLogic : MonoBehaviour {
 	private int posicion_carrera_player = 12;
 	private bool final_carrera;
 	private GUICarrera script_informacion_gui_carrera;
-	private bu script_cronometro;
+	private CronometroCarrera script_cronometro;
 	private GestionarSalida script_gestionar_salida;
 	private EntradaPitStop script_entrada_pitstop;
 	private bool efectuar_paradas = true;
@@ -62,7 +62,7 @@ public class GameLogic : MonoBehaviour {
 	public virtual void Awake()
 	{
 		script_informacion_gui_carrera = (GUICarrera)(GetComponent(typeof(GUICarrera)));
-		script_cronometro = (bu)(GetComponent(typeof(bu)));
+		script_cronometro = (CronometroCarrera)(GetComponent(typeof(CronometroCarrera)));
 		script_gestionar_salida = (GestionarSalida)(GetComponent(typeof(GestionarSalida)));
 		if(VariablesGlobales.modo_juego == "VUELTA_RAPIDA" || VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP")
 				script_entrada_pitstop = (EntradaPitStop)(GameObject.Find("LogicaPitStop").GetComponent(typeof(EntradaPitStop)));

@@ -4,7 +4,7 @@ using UnityEngine;
 /// The race chronometer: GameLogic restarts it, advances it each frame and reads the lap time.
 /// </summary>
 [System.Serializable]
-public class bu : MonoBehaviour
+public class CronometroCarrera : MonoBehaviour
 {
 	public GUIText guitext_cronometro;
 	private float tiempo_crono;
