@@ -159,8 +159,7 @@ public class ClimaCarrera : MonoBehaviour
 			// the tail lights off and marks the track dry, so a dry start is the default.
 			StartCoroutine_Auto(DesactivarEstelaAguaIA(0f));
 		}
-		GameObject player = null;
-		player = GameObject.FindGameObjectWithTag("Player");
+		GameObject player = GameObject.FindGameObjectWithTag("Player");
 		script_efectos_coche = (EfectosCoche)player.GetComponent(typeof(EfectosCoche));
 		// If it is already raining at the start, spray and wet state switch on at once (0 s delay)
 		// instead of after the 20 s build-up used in Update.
@@ -177,7 +176,6 @@ public class ClimaCarrera : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool v = true;
 		// The rain runs once per race: wait tiempo_inicio_lluvia, then rain for duracion_lluvia,
 		// then lluvia_finalizada stops this block for good.
 		if ((((clima == Clima.lluvioso)) && (lluvia_finalizada == false)))
@@ -208,7 +206,7 @@ public class ClimaCarrera : MonoBehaviour
 					}
 					else
 					{
-						if ((((duracion_lluvia <= 0)) && (lloviendo == v)))
+						if ((((duracion_lluvia <= 0)) && (lloviendo)))
 						{
 							lloviendo = false;
 							// Drying takes 30 s, longer than the 20 s wetting. The rain particles

@@ -67,7 +67,6 @@ public class ClimaCarreraPrevia : MonoBehaviour
 
 	public virtual void ActualizarHUDPrevisionTiempoCarrera(Clima clima, bool lloviendo, bool lluvia_finalizada, float tiempo_inicio, float duracion, float duracion_no_lluvia)
 	{
-		bool v = true;
 		float tiempo;
 		// Texture slots in array_texturas_tiempo_meteorologico are 0 sunny, 1 cloudy or dry, 2
 		// rain. The inspector array needs at least 3 entries.
@@ -83,7 +82,7 @@ public class ClimaCarreraPrevia : MonoBehaviour
 		}
 		else
 		{
-			if ((((clima == Clima.lluvioso)) && (lloviendo == v)))
+			if ((((clima == Clima.lluvioso)) && (lloviendo)))
 			{
 				hud_tiempo_actual.texture = (Texture)(array_texturas_tiempo_meteorologico[2]);
 				hud_tiempo_previsto.texture = (Texture)(array_texturas_tiempo_meteorologico[1]);
@@ -93,7 +92,7 @@ public class ClimaCarreraPrevia : MonoBehaviour
 			}
 			else
 			{
-				if ((((clima == Clima.lluvioso)) && (lloviendo == false)) && lluvia_finalizada == v)
+				if ((((clima == Clima.lluvioso)) && (lloviendo == false)) && lluvia_finalizada)
 				{
 					hud_tiempo_actual.texture = (Texture)(array_texturas_tiempo_meteorologico[1]);
 					hud_tiempo_previsto.texture = (Texture)(array_texturas_tiempo_meteorologico[1]);

@@ -87,23 +87,13 @@ public class ControlMonoplazaIA : MonoBehaviour {
 		rueda_delantera_izquierda = script_parametros_coche.GetWheelColliderDelanteroIzquierdo();
 		rueda_trasera_derecha = script_parametros_coche.GetWheelColliderTraseroDerecho();
 		rueda_trasera_izquierda = script_parametros_coche.GetWheelColliderTraseroIzquierdo();
-		// The y value is lowered to -0.52 while x and z are set to zero; each axis is written back
-		// because centerOfMass returns a copy.
-		float centro_de_masa_y = -0.52f;
-		var tmp0_centerOfMass = rigidbody.centerOfMass;
-		
-		tmp0_centerOfMass.y = centro_de_masa_y = centro_de_masa_y;
-		rigidbody.centerOfMass = rigidbody.centerOfMass = tmp0_centerOfMass;
-		float centro_de_masa_x = 0;
-		var tmp1_centerOfMass = rigidbody.centerOfMass;
-		
-		tmp1_centerOfMass.x = centro_de_masa_x = centro_de_masa_x;
-		rigidbody.centerOfMass = rigidbody.centerOfMass = tmp1_centerOfMass;
-		float centro_de_masa_z = 0;
-		var tmp2_centerOfMass = rigidbody.centerOfMass;
-		
-		tmp2_centerOfMass.z = centro_de_masa_z = centro_de_masa_z;
-		rigidbody.centerOfMass = rigidbody.centerOfMass = tmp2_centerOfMass;
+		// The y value is lowered to -0.52 while x and z are set to zero; the axes are set on a copy
+		// and written back because centerOfMass returns a copy.
+		var centro_de_masa = rigidbody.centerOfMass;
+		centro_de_masa.y = -0.52f;
+		centro_de_masa.x = 0;
+		centro_de_masa.z = 0;
+		rigidbody.centerOfMass = centro_de_masa;
 		Debug.Log(rigidbody.centerOfMass);
 	}
 	
@@ -138,7 +128,7 @@ public class ControlMonoplazaIA : MonoBehaviour {
 		// Torque is engine_torque_base, set from difficulty and grid rank.
 		// Each gear entry divides it, so array_marchas needs at least seven entries and none of
 		// them may be zero.
-		empuje = engine_torque_base / (array_marchas[marcha_actual]) * 1;
+		empuje = engine_torque_base / array_marchas[marcha_actual];
 		Debug.Log(empuje);
 		rueda_delantera_izquierda.motorTorque = empuje;
 		rueda_delantera_derecha.motorTorque = empuje;

@@ -70,7 +70,7 @@ public class Controles : MonoBehaviour
         ancho_hud_volante = Screen.width / 3;
         alto_hud_volante = ((ancho_hud_volante / 2) * 1.2f);
 
-        posicion_x_hud_volante = Screen.width / 50; ;
+        posicion_x_hud_volante = Screen.width / 50;
         // GUI coordinates grow downward, so subtracting the height from Screen.height keeps the
         // wheel box a Screen.width/50 margin above the bottom edge.
         posicion_y_hud_volante = Screen.height - Screen.width / 50 - alto_hud_volante;
@@ -113,20 +113,17 @@ public class Controles : MonoBehaviour
         boton_acelerador.guiTexture.color = color;
 
 
-        float transparencia2 = 0.15f;
-        Color color2 = boton_frenar.guiTexture.color; ;
-        color2.a = transparencia2;
-        boton_frenar.guiTexture.color = color2;
+        color = boton_frenar.guiTexture.color;
+        color.a = transparencia;
+        boton_frenar.guiTexture.color = color;
 
-        float transparencia3 = 0.15f;
-        Color color3 = boton_izquierda.guiTexture.color;
-        color3.a = transparencia3;
-        boton_izquierda.guiTexture.color = color3;
+        color = boton_izquierda.guiTexture.color;
+        color.a = transparencia;
+        boton_izquierda.guiTexture.color = color;
 
-        float transparencia4 = 0.15f;
-        Color color4 = boton_derecha.guiTexture.color;
-        color4.a = transparencia4;
-        boton_derecha.guiTexture.color = color4;
+        color = boton_derecha.guiTexture.color;
+        color.a = transparencia;
+        boton_derecha.guiTexture.color = color;
 
         // Any value other than 0 to 3 changes no position, size or visibility.
         if (VariablesGlobales.control_seleccionado == 0)
@@ -139,54 +136,38 @@ public class Controles : MonoBehaviour
             // in screen pixels from the bottom-left.
             boton_frenar.transform.position = Vector3.zero;
             boton_frenar.transform.localScale = Vector3.zero;
-            int aux = Screen.width / 7;
-            FijarAncho(boton_frenar, aux);
+            FijarAncho(boton_frenar, Screen.width / 7);
             // Height is copied from the width just set, so the button is square; width must be set
             // first.
-            float aux2 = boton_frenar.guiTexture.pixelInset.width;
-            FijarAlto(boton_frenar, aux2);
+            FijarAlto(boton_frenar, boton_frenar.guiTexture.pixelInset.width);
             // Right edge: on a 1280-wide screen the width is 182 and x is 1098.
-            float aux3 = Screen.width - boton_frenar.guiTexture.pixelInset.width;
-            FijarX(boton_frenar, aux3);
-            int aux4 = Screen.height / 50;
-            FijarY(boton_frenar, aux4);
+            FijarX(boton_frenar, Screen.width - boton_frenar.guiTexture.pixelInset.width);
+            FijarY(boton_frenar, Screen.height / 50);
 
             boton_acelerador.transform.position = Vector3.zero;
             boton_acelerador.transform.localScale = Vector3.zero;
-            int auxa = Screen.width / 7;
-            FijarAncho(boton_acelerador, auxa);
-            float aux2a = boton_acelerador.guiTexture.pixelInset.width;
-            FijarAlto(boton_acelerador, aux2a);
-            float aux3a = Screen.width - boton_acelerador.guiTexture.pixelInset.width;
-            FijarX(boton_acelerador, aux3a);
-            float aux4a = Screen.height / 3.5f;
-            FijarY(boton_acelerador, aux4a);
+            FijarAncho(boton_acelerador, Screen.width / 7);
+            FijarAlto(boton_acelerador, boton_acelerador.guiTexture.pixelInset.width);
+            FijarX(boton_acelerador, Screen.width - boton_acelerador.guiTexture.pixelInset.width);
+            FijarY(boton_acelerador, Screen.height / 3.5f);
 
 
             boton_derecha.transform.position = Vector3.zero;
             boton_derecha.transform.localScale = Vector3.zero;
-            int aux5 = Screen.width / 7;
-            FijarAncho(boton_derecha, aux5);
-            float aux6 = boton_derecha.guiTexture.pixelInset.width;
-            FijarAlto(boton_derecha, aux6);
+            FijarAncho(boton_derecha, Screen.width / 7);
+            FijarAlto(boton_derecha, boton_derecha.guiTexture.pixelInset.width);
             // Placed 1.3 widths from the left, just right of the left button, which sits at
             // Screen.width/50.
-            float aux7 = boton_derecha.guiTexture.pixelInset.width + boton_derecha.guiTexture.pixelInset.width * 0.30f;
-            FijarX(boton_derecha, aux7);
-            int aux8 = Screen.height / 50;
-            FijarY(boton_derecha, aux8);
+            FijarX(boton_derecha, boton_derecha.guiTexture.pixelInset.width + boton_derecha.guiTexture.pixelInset.width * 0.30f);
+            FijarY(boton_derecha, Screen.height / 50);
 
 
             boton_izquierda.transform.position = Vector3.zero;
             boton_izquierda.transform.localScale = Vector3.zero;
-            int aux9 = Screen.width / 7;
-            FijarAncho(boton_izquierda, aux9);
-            float aux10 = boton_izquierda.guiTexture.pixelInset.width;
-            FijarAlto(boton_izquierda, aux10);
-            int aux11 = Screen.width / 50;
-            FijarX(boton_izquierda, aux11);
-            int aux12 = Screen.height / 50;
-            FijarY(boton_izquierda, aux12);
+            FijarAncho(boton_izquierda, Screen.width / 7);
+            FijarAlto(boton_izquierda, boton_izquierda.guiTexture.pixelInset.width);
+            FijarX(boton_izquierda, Screen.width / 50);
+            FijarY(boton_izquierda, Screen.height / 50);
 
 
 
@@ -207,65 +188,45 @@ public class Controles : MonoBehaviour
 
             boton_frenar.transform.position = Vector3.zero;
             boton_frenar.transform.localScale = Vector3.zero;
-            int aux = Screen.width / 7;
-            FijarAncho(boton_frenar, aux);
-            float aux2 = boton_frenar.guiTexture.pixelInset.width;
-            FijarAlto(boton_frenar, aux2);
+            FijarAncho(boton_frenar, Screen.width / 7);
+            FijarAlto(boton_frenar, boton_frenar.guiTexture.pixelInset.width);
             // Placed at the screen's width and height, which puts these buttons outside the
             // visible area; they are also deactivated below.
-            int aux3 = Screen.width;
-            FijarX(boton_frenar, aux3);
-            int aux4 = Screen.height;
-            FijarY(boton_frenar, aux4);
+            FijarX(boton_frenar, Screen.width);
+            FijarY(boton_frenar, Screen.height);
 
             boton_acelerador.transform.position = Vector3.zero;
             boton_acelerador.transform.localScale = Vector3.zero;
-            int aux5 = Screen.width / 7;
-            FijarAncho(boton_acelerador, aux5);
-            float aux6 = boton_acelerador.guiTexture.pixelInset.width;
-            FijarAlto(boton_acelerador, aux6);
-            int aux7 = Screen.width;
-            FijarX(boton_acelerador, aux7);
-            int aux9 = Screen.height;
-            FijarY(boton_acelerador, aux9);
+            FijarAncho(boton_acelerador, Screen.width / 7);
+            FijarAlto(boton_acelerador, boton_acelerador.guiTexture.pixelInset.width);
+            FijarX(boton_acelerador, Screen.width);
+            FijarY(boton_acelerador, Screen.height);
 
 
             boton_derecha.transform.position = Vector3.zero;
             boton_derecha.transform.localScale = Vector3.zero;
-            int aux10 = Screen.width / 7;
-            FijarAncho(boton_derecha, aux10);
-            float aux11 = boton_derecha.guiTexture.pixelInset.width;
-            FijarAlto(boton_derecha, aux11);
+            FijarAncho(boton_derecha, Screen.width / 7);
+            FijarAlto(boton_derecha, boton_derecha.guiTexture.pixelInset.width);
             // Offset uses the accelerator's width, which was set just above to the same
             // Screen.width/7.
-            float aux12 = Screen.width - boton_acelerador.guiTexture.pixelInset.width * 1.1f;
-            FijarX(boton_derecha, aux12);
-            int aux13 = Screen.height / 3;
-            FijarY(boton_derecha, aux13);
+            FijarX(boton_derecha, Screen.width - boton_acelerador.guiTexture.pixelInset.width * 1.1f);
+            FijarY(boton_derecha, Screen.height / 3);
 
 
             boton_izquierda.transform.position = Vector3.zero;
             boton_izquierda.transform.localScale = Vector3.zero;
-            int aux14 = Screen.width / 7;
-            FijarAncho(boton_izquierda, aux14);
-            float aux15 = boton_izquierda.guiTexture.pixelInset.width;
-            FijarAlto(boton_izquierda, aux15);
-            float aux16 = Screen.width * 0.015f;
-            FijarX(boton_izquierda, aux16);
-            int aux17 = Screen.height / 3;
-            FijarY(boton_izquierda, aux17);
+            FijarAncho(boton_izquierda, Screen.width / 7);
+            FijarAlto(boton_izquierda, boton_izquierda.guiTexture.pixelInset.width);
+            FijarX(boton_izquierda, Screen.width * 0.015f);
+            FijarY(boton_izquierda, Screen.height / 3);
 
             boton_mitad_inferior.transform.position = Vector3.zero;
             boton_mitad_inferior.transform.localScale = Vector3.zero;
             // A full-width strip across the bottom 30% of the screen.
-            int aux18 = Screen.width;
-            FijarAncho(boton_mitad_inferior, aux18);
-            float aux19 = Screen.height * 0.3f;
-            FijarAlto(boton_mitad_inferior, aux19);
-            int aux20 = 0;
-            FijarX(boton_mitad_inferior, aux20);
-            int aux21 = 0;
-            FijarY(boton_mitad_inferior, aux21);
+            FijarAncho(boton_mitad_inferior, Screen.width);
+            FijarAlto(boton_mitad_inferior, Screen.height * 0.3f);
+            FijarX(boton_mitad_inferior, 0);
+            FijarY(boton_mitad_inferior, 0);
 
 
             boton_izquierda.SetActive(true);
@@ -286,48 +247,32 @@ public class Controles : MonoBehaviour
             boton_mitad_derecha.transform.localScale = Vector3.zero;
             // Two invisible halves, each half the screen width and full height, cover the whole
             // screen.
-            int aux1a = Screen.width / 2;
-            FijarAncho(boton_mitad_derecha, aux1a);
-            int aux1b = Screen.height;
-            FijarAlto(boton_mitad_derecha, aux1b);
-            int aux1c = Screen.width / 2;
-            FijarX(boton_mitad_derecha, aux1c);
-            int aux1d = 0;
-            FijarY(boton_mitad_derecha, aux1d);
+            FijarAncho(boton_mitad_derecha, Screen.width / 2);
+            FijarAlto(boton_mitad_derecha, Screen.height);
+            FijarX(boton_mitad_derecha, Screen.width / 2);
+            FijarY(boton_mitad_derecha, 0);
 
             boton_mitad_izquierda.transform.position = Vector3.zero;
             boton_mitad_izquierda.transform.localScale = Vector3.zero;
-            int aux2a = Screen.width / 2;
-            FijarAncho(boton_mitad_izquierda, aux2a);
-            int aux2b = Screen.height;
-            FijarAlto(boton_mitad_izquierda, aux2b);
-            int aux2c = 0;
-            FijarX(boton_mitad_izquierda, aux2c);
-            int aux2d = 0;
-            FijarY(boton_mitad_izquierda, aux2d);
+            FijarAncho(boton_mitad_izquierda, Screen.width / 2);
+            FijarAlto(boton_mitad_izquierda, Screen.height);
+            FijarX(boton_mitad_izquierda, 0);
+            FijarY(boton_mitad_izquierda, 0);
 
 
             boton_frenar.transform.position = Vector3.zero;
             boton_frenar.transform.localScale = Vector3.zero;
-            int aux3a = Screen.width / 7;
-            FijarAncho(boton_frenar, aux3a);
-            float aux3b = boton_frenar.guiTexture.pixelInset.width;
-            FijarAlto(boton_frenar, aux3b);
-            float aux3c = (Screen.width * 0.015f);
-            FijarX(boton_frenar, aux3c);
-            int aux3d = Screen.height / 3;
-            FijarY(boton_frenar, aux3d);
+            FijarAncho(boton_frenar, Screen.width / 7);
+            FijarAlto(boton_frenar, boton_frenar.guiTexture.pixelInset.width);
+            FijarX(boton_frenar, Screen.width * 0.015f);
+            FijarY(boton_frenar, Screen.height / 3);
 
             boton_acelerador.transform.position = Vector3.zero;
             boton_acelerador.transform.localScale = Vector3.zero;
-            int aux4a = Screen.width / 7;
-            FijarAncho(boton_acelerador, aux4a);
-            float aux4b = boton_acelerador.guiTexture.pixelInset.width;
-            FijarAlto(boton_acelerador, aux4b);
-            float aux4c = Screen.width - boton_acelerador.guiTexture.pixelInset.width * 1.1f;
-            FijarX(boton_acelerador, aux4c);
-            int aux4d = Screen.height / 3;
-            FijarY(boton_acelerador, aux4d);
+            FijarAncho(boton_acelerador, Screen.width / 7);
+            FijarAlto(boton_acelerador, boton_acelerador.guiTexture.pixelInset.width);
+            FijarX(boton_acelerador, Screen.width - boton_acelerador.guiTexture.pixelInset.width * 1.1f);
+            FijarY(boton_acelerador, Screen.height / 3);
 
 
             boton_mitad_izquierda.SetActive(true);
@@ -346,53 +291,37 @@ public class Controles : MonoBehaviour
 
             boton_mitad_izquierda_volante.transform.position = Vector3.zero;
             boton_mitad_izquierda_volante.transform.localScale = Vector3.zero;
-            int aux1a = Screen.width / 6;
-            FijarAncho(boton_mitad_izquierda_volante, aux1a);
+            FijarAncho(boton_mitad_izquierda_volante, Screen.width / 6);
             // These wheel halves are 1.2 times as tall as wide, matching the proportions of the
             // drawn wheel.
-            float aux1b = boton_mitad_izquierda_volante.guiTexture.pixelInset.width * 1.2f;
-            FijarAlto(boton_mitad_izquierda_volante, aux1b);
-            int aux1c = Screen.width / 50;
-            FijarX(boton_mitad_izquierda_volante, aux1c);
-            int aux1d = Screen.width / 50;
-            FijarY(boton_mitad_izquierda_volante, aux1d);
+            FijarAlto(boton_mitad_izquierda_volante, boton_mitad_izquierda_volante.guiTexture.pixelInset.width * 1.2f);
+            FijarX(boton_mitad_izquierda_volante, Screen.width / 50);
+            FijarY(boton_mitad_izquierda_volante, Screen.width / 50);
 
             boton_mitad_derecha_volante.transform.position = Vector3.zero;
             boton_mitad_derecha_volante.transform.localScale = Vector3.zero;
-            int aux2a = Screen.width / 6;
-            FijarAncho(boton_mitad_derecha_volante, aux2a);
-            float aux2b = boton_mitad_derecha_volante.guiTexture.pixelInset.width * 1.2f;
-            FijarAlto(boton_mitad_derecha_volante, aux2b);
+            FijarAncho(boton_mitad_derecha_volante, Screen.width / 6);
+            FijarAlto(boton_mitad_derecha_volante, boton_mitad_derecha_volante.guiTexture.pixelInset.width * 1.2f);
             // Starts where the left half ends (its x plus one width), so the two halves form one
             // box over the wheel.
-            float aux2c = boton_mitad_izquierda_volante.guiTexture.pixelInset.x + boton_mitad_derecha_volante.guiTexture.pixelInset.width;
-            FijarX(boton_mitad_derecha_volante, aux2c);
-            int aux2d = Screen.width / 50;
-            FijarY(boton_mitad_derecha_volante, aux2d);
+            FijarX(boton_mitad_derecha_volante, boton_mitad_izquierda_volante.guiTexture.pixelInset.x + boton_mitad_derecha_volante.guiTexture.pixelInset.width);
+            FijarY(boton_mitad_derecha_volante, Screen.width / 50);
 
 
             boton_frenar.transform.position = Vector3.zero;
             boton_frenar.transform.localScale = Vector3.zero;
-            int aux3a = Screen.width / 7;
-            FijarAncho(boton_frenar, aux3a);
-            float aux3b = boton_frenar.guiTexture.pixelInset.width;
-            FijarAlto(boton_frenar, aux3b);
-            float aux3c = Screen.width - boton_frenar.guiTexture.pixelInset.width;
-            FijarX(boton_frenar, aux3c);
-            int aux3d = Screen.height / 50;
-            FijarY(boton_frenar, aux3d);
+            FijarAncho(boton_frenar, Screen.width / 7);
+            FijarAlto(boton_frenar, boton_frenar.guiTexture.pixelInset.width);
+            FijarX(boton_frenar, Screen.width - boton_frenar.guiTexture.pixelInset.width);
+            FijarY(boton_frenar, Screen.height / 50);
 
 
             boton_acelerador.transform.position = Vector3.zero;
             boton_acelerador.transform.localScale = Vector3.zero;
-            int aux4a = Screen.width / 7;
-            FijarAncho(boton_acelerador, aux4a);
-            float aux4b = boton_acelerador.guiTexture.pixelInset.width;
-            FijarAlto(boton_acelerador, aux4b);
-            float aux4c = Screen.width - boton_acelerador.guiTexture.pixelInset.width;
-            FijarX(boton_acelerador, aux4c);
-            float aux4d = Screen.height / 3.5f;
-            FijarY(boton_acelerador, aux4d);
+            FijarAncho(boton_acelerador, Screen.width / 7);
+            FijarAlto(boton_acelerador, boton_acelerador.guiTexture.pixelInset.width);
+            FijarX(boton_acelerador, Screen.width - boton_acelerador.guiTexture.pixelInset.width);
+            FijarY(boton_acelerador, Screen.height / 3.5f);
 
 
             boton_acelerador.SetActive(true);

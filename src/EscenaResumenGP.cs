@@ -143,16 +143,16 @@ public class EscenaResumenGP : MonoBehaviour
 				if (boton_clasificacion.HitTest(input_position))
 				{
 					boton_clasificacion_pulsado = false;
-					Color color3 = boton_clasificacion.color;
-					color3.a = 0.5f;
-					boton_clasificacion.color = color3;
+					Color color = boton_clasificacion.color;
+					color.a = 0.5f;
+					boton_clasificacion.color = color;
 					StartCoroutine_Auto(CargarEscena("ESCENA_LISTADO_CLASIFICACION"));
 				}
 				else
 				{
-					Color color5 = boton_clasificacion.color;
-					color5.a = 0.5f;
-					boton_clasificacion.color = color5;
+					Color color = boton_clasificacion.color;
+					color.a = 0.5f;
+					boton_clasificacion.color = color;
 					boton_clasificacion_pulsado = false;
 				}
 			}

@@ -94,7 +94,6 @@ public class GameLogic : MonoBehaviour {
 	
 	public virtual void Update ()
 	{
-		bool verdad = true;
 		if(VariablesGlobales.modo_juego == "VUELTA_RAPIDA")
 		{
 			if(script_gestionar_salida.GetSalidaPermitida() && crono_iniciado == false)
@@ -103,7 +102,7 @@ public class GameLogic : MonoBehaviour {
 				script_cronometro.IniciarCronometro();
 			}
 			
-			if(crono_iniciado == verdad)
+			if(crono_iniciado)
 				script_cronometro.Cronometro();
 			
 			// Each entry of array_variables_contador is a driver's checkpoint count, and index 0
@@ -139,7 +138,7 @@ public class GameLogic : MonoBehaviour {
 					script_cronometro.IniciarCronometro();
 				}
 				
-				if(crono_iniciado == verdad)
+				if(crono_iniciado)
 					script_cronometro.Cronometro();
 				
 				if(array_variables_contador[0] == i)
@@ -320,7 +319,6 @@ public class GameLogic : MonoBehaviour {
 	/// </summary>
 	public virtual void EstablecerPuntuaciones()
 	{
-		bool verdad = true;
 		for (int j = 0; j < 12; j++)
 		{
 			if(array_posiciones_finales_players[j] == 1)
@@ -345,7 +343,7 @@ public class GameLogic : MonoBehaviour {
 										PlayerPrefs.SetInt("PUNTUACION_PLAYER_"+j+"_CIRCUITO_"+PlayerPrefs.GetInt("CircuitoSiguienteMundial"), 0);
 			// A player who retires or crashes scores 0 whatever place was assigned.
 			if(j == 0)
-				if(VariablesGlobales.abandonar_carrera == verdad || VariablesGlobales.impacto_mortal)
+				if(VariablesGlobales.abandonar_carrera || VariablesGlobales.impacto_mortal)
 					PlayerPrefs.SetInt("PUNTUACION_PLAYER_0_CIRCUITO_"+PlayerPrefs.GetInt("CircuitoSiguienteMundial"), 0);
 		}
 		// Only the player's points for this circuit are added to the running career total.

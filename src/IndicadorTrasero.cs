@@ -91,46 +91,42 @@ public class IndicadorTrasero : MonoBehaviour {
 			guitexture_flecha.gameObject.SetActive(true);
 			guitext_distancia.gameObject.SetActive(true);
 			float flecha_posicion_x;
+			Rect inset_flecha;
 			// Camera states from 3 upward use the cockpit camera for the projection, and lower
 			// states use the exterior camera.
 			if( script_cambio_camara.GetEstadoCamara() >= 3 )
 			{
 				
 				flecha_posicion_x = camara_cabina.WorldToScreenPoint(array_players_ia[indice_array_monoplaza_mas_cercano].transform.position).x;
-				var tmp1_pixelInset = ((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset;
-				
-				tmp1_pixelInset.x = flecha_posicion_x = flecha_posicion_x;
-				((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset = ((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset = tmp1_pixelInset;
+				inset_flecha = guitexture_flecha.pixelInset;
+				inset_flecha.x = flecha_posicion_x;
+				guitexture_flecha.pixelInset = inset_flecha;
 			}
 			else
 			{
 				
 				flecha_posicion_x = camara_exterior.WorldToScreenPoint(array_players_ia[indice_array_monoplaza_mas_cercano].transform.position).x;
-				var tmp2_pixelInset = ((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset;
-				
-				tmp2_pixelInset.x = flecha_posicion_x = flecha_posicion_x;
-				((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset = ((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset = tmp2_pixelInset;
+				inset_flecha = guitexture_flecha.pixelInset;
+				inset_flecha.x = flecha_posicion_x;
+				guitexture_flecha.pixelInset = inset_flecha;
 			}
 			// The x is mirrored because the car is behind. Example: a projection of 300 on an 1000
 			// px screen puts the arrow at 700.
-			flecha_posicion_x = Screen.width - ((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset.x;
-			var tmp3_pixelInset = ((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset;
-			
-			tmp3_pixelInset.x = flecha_posicion_x = flecha_posicion_x;
-			((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset = ((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset = tmp3_pixelInset;
+			flecha_posicion_x = Screen.width - guitexture_flecha.pixelInset.x;
+			inset_flecha = guitexture_flecha.pixelInset;
+			inset_flecha.x = flecha_posicion_x;
+			guitexture_flecha.pixelInset = inset_flecha;
 			// The arrow is clamped so it stays on screen, keeping three arrow widths clear on the
 			// right for the text.
-			flecha_posicion_x = Mathf.Clamp(((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset.x, 0, Screen.width - 3 * ((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset.width);
-			var tmp4_pixelInset = ((GUITexture)guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset;
-			
-			tmp4_pixelInset.x = flecha_posicion_x = flecha_posicion_x;
-			((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset = ((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset = tmp4_pixelInset;
-			float distancia_texto_posicion_x = ((GUITexture)this.guitexture_flecha.GetComponent(typeof(GUITexture))).guiTexture.pixelInset.x + separacion_gui;
-			var tmp5_pixelOffset = ((GUIText)this.guitext_distancia.GetComponent(typeof(GUIText))).guiText.pixelOffset;
-			
-			tmp5_pixelOffset.x = distancia_texto_posicion_x = distancia_texto_posicion_x;
-			((GUIText)this.guitext_distancia.GetComponent(typeof(GUIText))).guiText.pixelOffset = ((GUIText)this.guitext_distancia.GetComponent(typeof(GUIText))).guiText.pixelOffset = tmp5_pixelOffset;
-			((GUIText)this.guitext_distancia.GetComponent(typeof(GUIText))).guiText.text = Mathf.FloorToInt(distancia_monoplaza_mas_cercano - 6).ToString();
+			flecha_posicion_x = Mathf.Clamp(guitexture_flecha.pixelInset.x, 0, Screen.width - 3 * guitexture_flecha.pixelInset.width);
+			inset_flecha = guitexture_flecha.pixelInset;
+			inset_flecha.x = flecha_posicion_x;
+			guitexture_flecha.pixelInset = inset_flecha;
+			float distancia_texto_posicion_x = guitexture_flecha.pixelInset.x + separacion_gui;
+			Vector2 offset_distancia = guitext_distancia.pixelOffset;
+			offset_distancia.x = distancia_texto_posicion_x;
+			guitext_distancia.pixelOffset = offset_distancia;
+			guitext_distancia.text = Mathf.FloorToInt(distancia_monoplaza_mas_cercano - 6).ToString();
 		}
 	}
 }

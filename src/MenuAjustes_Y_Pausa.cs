@@ -99,8 +99,6 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
 
     public virtual void Update()
     {
-        // Used as a plain true; comparisons with it are just boolean tests.
-        bool uno = true;
         for (int i = 0; i < Input.touchCount; i++)
         {
             // Only new touches count, and each button check also needs the button to be active, so
@@ -111,13 +109,13 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                 this.input_position = Input.GetTouch(i).position;
                 if (this.boton_menu_ajustes.HitTest(this.input_position) && this.boton_menu_ajustes.gameObject.activeInHierarchy)
                 {
-                    this.boton_menu_ajustes_pulsado = uno;
+                    this.boton_menu_ajustes_pulsado = true;
                 }
                 else
                 {
                     if (this.boton_continuar.HitTest(this.input_position) && this.boton_continuar.gameObject.activeInHierarchy)
                     {
-                        this.boton_continuar_pulsado = uno;
+                        this.boton_continuar_pulsado = true;
                     }
                     else
                     {
@@ -125,37 +123,37 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                         // lap recorded, the same rule that decides whether the button is shown.
                         if (this.boton_result_vuelta_rapida.HitTest(this.input_position) && this.boton_result_vuelta_rapida.gameObject.activeInHierarchy && VariablesGlobales.modo_juego == "VUELTA_RAPIDA" && VariablesGlobales.numero_total_vuelta_rapida > 0)
                         {
-                            this.boton_result_vuelta_rapida_pulsado = uno;
+                            this.boton_result_vuelta_rapida_pulsado = true;
                         }
                         else
                         {
                             if (this.boton_abandonar.HitTest(this.input_position) && this.boton_abandonar.gameObject.activeInHierarchy)
                             {
-                                this.boton_abandonar_pulsado = uno;
+                                this.boton_abandonar_pulsado = true;
                             }
                             else
                             {
                                 if (this.boton_ayuda_direccion.HitTest(this.input_position) && this.boton_ayuda_direccion.gameObject.activeInHierarchy)
                                 {
-                                    this.boton_ayuda_direccion_pulsado = uno;
+                                    this.boton_ayuda_direccion_pulsado = true;
                                 }
                                 else
                                 {
                                     if (this.boton_restaurar.HitTest(this.input_position) && this.boton_restaurar.gameObject.activeInHierarchy)
                                     {
-                                        this.boton_restaurar_pulsado = uno;
+                                        this.boton_restaurar_pulsado = true;
                                     }
                                     else
                                     {
                                         if (this.boton_sonido_motor.HitTest(this.input_position) && this.boton_sonido_motor.gameObject.activeInHierarchy)
                                         {
-                                            this.boton_sonido_motor_pulsado = uno;
+                                            this.boton_sonido_motor_pulsado = true;
                                         }
                                         else
                                         {
                                             if (this.boton_sonido_musica.HitTest(this.input_position) && this.boton_sonido_musica.gameObject.activeInHierarchy)
                                             {
-                                                this.boton_sonido_musica_pulsado = uno;
+                                                this.boton_sonido_musica_pulsado = true;
                                             }
                                             else
                                             {
@@ -166,7 +164,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                                                 {
                                                     if (this.array_botones_seleccion_control[j].HitTest(this.input_position) && this.array_botones_seleccion_control[j].gameObject.activeInHierarchy)
                                                     {
-                                                        this.array_botones_seleccion_control_pulsado[j] = uno;
+                                                        this.array_botones_seleccion_control_pulsado[j] = true;
                                                     }
                                                 }
 
@@ -193,7 +191,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
         // runs per release; any other set flags wait for a later frame with no touches.
         if (Input.touchCount == 0)
         {
-            if (this.boton_menu_ajustes_pulsado == uno)
+            if (this.boton_menu_ajustes_pulsado)
             {
                 this.mostrar_menu_ajustes = true;
                 this.boton_menu_ajustes_pulsado = false;
@@ -230,7 +228,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                     this.marcar_silenciar_sonido_musica.gameObject.SetActive(false);
                 }
 
-                if (this.script_gestion_sonidos.GetEfectosActivados() == uno)
+                if (this.script_gestion_sonidos.GetEfectosActivados())
                 {
                     this.marcar_silenciar_sonido_motor.gameObject.SetActive(true);
                 }
@@ -275,7 +273,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
             {
                 // Continue undoes everything the open branch did, then commits the slider and
                 // steering-help values to ParametrosCoche.
-                if (this.boton_continuar_pulsado == uno)
+                if (this.boton_continuar_pulsado)
                 {
                     this.mostrar_menu_ajustes = false;
                     this.boton_continuar_pulsado = false;
@@ -316,7 +314,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                     this.script_parametros_coche.SetInputFrenos(this.ajuste_input_frenos);
                     this.script_parametros_coche.SetAyudaDireccion(this.ayuda_direccion_activada);
                 }
-                else if (this.boton_result_vuelta_rapida_pulsado == uno)
+                else if (this.boton_result_vuelta_rapida_pulsado)
                 {
                     this.mostrar_menu_ajustes = false;
                     this.boton_result_vuelta_rapida_pulsado = false;
@@ -327,7 +325,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                     // CargarEscena.
                     Application.LoadLevel("MENU_PRINCIPAL");
                 }
-                else if (this.boton_abandonar_pulsado == uno)
+                else if (this.boton_abandonar_pulsado)
                 {
                     this.boton_abandonar_pulsado = false;
                     // In championship mode quitting sets a global flag and then raises the
@@ -352,7 +350,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                         }
                     }
                 }
-                else if (this.boton_ayuda_direccion_pulsado == uno)
+                else if (this.boton_ayuda_direccion_pulsado)
                 {
                     this.boton_ayuda_direccion_pulsado = false;
                     // Only the local copy changes; the car gets it when Continue is pressed.
@@ -368,7 +366,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                     }
 
                 }
-                else if (this.boton_restaurar_pulsado == uno)
+                else if (this.boton_restaurar_pulsado)
                 {
                     this.boton_restaurar_pulsado = false;
                     // The tick is shown before the default is read back; it does not follow the
@@ -382,12 +380,12 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                     this.ajuste_input_frenos = this.script_parametros_coche.GetInputFrenos();
                     this.ayuda_direccion_activada = this.script_parametros_coche.GetAyudaDireccion();
                 }
-                else if (this.boton_sonido_motor_pulsado == uno)
+                else if (this.boton_sonido_motor_pulsado)
                 {
                     this.boton_sonido_motor_pulsado = false;
                     // The tick shows that sound is on; it is switched together with the sound
                     // state.
-                    if (this.script_gestion_sonidos.GetEfectosActivados() == uno)
+                    if (this.script_gestion_sonidos.GetEfectosActivados())
                     {
                         this.script_gestion_sonidos.DesactivarSonidosFX();
                         this.marcar_silenciar_sonido_motor.gameObject.SetActive(false);
@@ -399,10 +397,10 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                     }
 
                 }
-                else if (this.boton_sonido_musica_pulsado == uno)
+                else if (this.boton_sonido_musica_pulsado)
                 {
                     this.boton_sonido_musica_pulsado = false;
-                    if (this.script_gestion_sonidos.GetMusicaActivada() == uno)
+                    if (this.script_gestion_sonidos.GetMusicaActivada())
                     {
                         this.script_gestion_sonidos.DesactivarMusica();
                         this.marcar_silenciar_sonido_musica.gameObject.SetActive(false);
@@ -414,13 +412,13 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                     }
 
                 }
-                else if (this.array_botones_seleccion_control_pulsado[0] == uno || this.array_botones_seleccion_control_pulsado[1] == uno || this.array_botones_seleccion_control_pulsado[2] == uno || this.array_botones_seleccion_control_pulsado[3] == uno)
+                else if (this.array_botones_seleccion_control_pulsado[0] || this.array_botones_seleccion_control_pulsado[1] || this.array_botones_seleccion_control_pulsado[2] || this.array_botones_seleccion_control_pulsado[3])
                 {
                     // Starts at 0, so if no set flag is found the mark falls on layout 0.
                     int id_control = default(int);
                     for (int i = 0; i < this.array_botones_seleccion_control.Length; i++)
                     {
-                        if (this.array_botones_seleccion_control_pulsado[i] == uno)
+                        if (this.array_botones_seleccion_control_pulsado[i])
                         {
                             this.array_botones_seleccion_control_pulsado[i] = false;
                             // Only the first flagged layout is applied; the loop stops there.

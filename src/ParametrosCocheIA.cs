@@ -61,67 +61,22 @@ public class ParametrosCocheIA : MonoBehaviour {
 		for(int i = 0; i < array_wheel_colliders.Length; i++)
 		{
 			
-			float forward_friction_extremum_slip = curva_de_friccion.forward_friction_extremum_slip;
-			float forward_friction_extremum_value;
-			float forward_friction_asymptote_slip;
-			float forward_friction_asymptote_value;
-			float forward_friction_stiffness_factor;
-			float sideways_friction_extremum_slip;
-			float sideways_friction_extremum_value;
-			float sideways_friction_asymptote_slip;
-			float sideways_friction_asymptote_value;
-			float sideways_friction_stiffness_factor;
-			// WheelFrictionCurve is a struct, so each change is made on a copy and written back;
+			// WheelFrictionCurve is a struct, so the changes are made on a copy and written back;
 			// assigning to the field of the property directly would not compile.
-			var tmp0_forwardFriction = array_wheel_colliders[i].forwardFriction;
-			
-			tmp0_forwardFriction.extremumSlip = forward_friction_extremum_slip;
-			array_wheel_colliders[i].forwardFriction = tmp0_forwardFriction;
-			forward_friction_extremum_value = curva_de_friccion.forward_friction_extremum_value;
-			var tmp1_forwardFriction = array_wheel_colliders[i].forwardFriction;
-			
-			tmp1_forwardFriction.extremumValue = forward_friction_extremum_value;
-			array_wheel_colliders[i].forwardFriction = tmp1_forwardFriction;
-			forward_friction_asymptote_slip = curva_de_friccion.forward_friction_asymptote_slip;
-			var tmp2_forwardFriction = array_wheel_colliders[i].forwardFriction;
-			
-			tmp2_forwardFriction.asymptoteSlip = forward_friction_asymptote_slip;
-			array_wheel_colliders[i].forwardFriction = tmp2_forwardFriction;
-			forward_friction_asymptote_value = curva_de_friccion.forward_friction_asymptote_value;
-			var tmp3_forwardFriction = array_wheel_colliders[i].forwardFriction;
-			
-			tmp3_forwardFriction.asymptoteValue = forward_friction_asymptote_value;
-			array_wheel_colliders[i].forwardFriction = tmp3_forwardFriction;
-			forward_friction_stiffness_factor = curva_de_friccion.forward_friction_stiffness_factor;
-			var tmp4_forwardFriction = array_wheel_colliders[i].forwardFriction;
-			
-			tmp4_forwardFriction.stiffness = forward_friction_stiffness_factor;
-			array_wheel_colliders[i].forwardFriction = tmp4_forwardFriction;
-			sideways_friction_extremum_slip = curva_de_friccion.sideways_friction_extremum_slip;
-			var tmp5_sidewaysFriction = array_wheel_colliders[i].sidewaysFriction;
-			
-			tmp5_sidewaysFriction.extremumSlip = sideways_friction_extremum_slip;
-			array_wheel_colliders[i].sidewaysFriction = tmp5_sidewaysFriction;
-			sideways_friction_extremum_value = curva_de_friccion.sideways_friction_extremum_value;
-			var tmp6_sidewaysFriction = array_wheel_colliders[i].sidewaysFriction;
-			
-			tmp6_sidewaysFriction.extremumValue = sideways_friction_extremum_value;
-			array_wheel_colliders[i].sidewaysFriction = tmp6_sidewaysFriction;
-			sideways_friction_asymptote_slip = curva_de_friccion.sideways_friction_asymptote_slip;
-			var tmp7_sidewaysFriction = array_wheel_colliders[i].sidewaysFriction;
-			
-			tmp7_sidewaysFriction.asymptoteSlip = sideways_friction_asymptote_slip;
-			array_wheel_colliders[i].sidewaysFriction = tmp7_sidewaysFriction;
-			sideways_friction_asymptote_value = curva_de_friccion.sideways_friction_asymptote_value;
-			var tmp8_sidewaysFriction = array_wheel_colliders[i].sidewaysFriction;
-			
-			tmp8_sidewaysFriction.asymptoteValue = sideways_friction_asymptote_value;
-			array_wheel_colliders[i].sidewaysFriction = tmp8_sidewaysFriction;
-			sideways_friction_stiffness_factor = curva_de_friccion.sideways_friction_stiffness_factor;
-			var tmp9_sidewaysFriction = array_wheel_colliders[i].sidewaysFriction;
-			
-			tmp9_sidewaysFriction.stiffness = sideways_friction_stiffness_factor;
-			array_wheel_colliders[i].sidewaysFriction = tmp9_sidewaysFriction;
+			var friccion_longitudinal = array_wheel_colliders[i].forwardFriction;
+			friccion_longitudinal.extremumSlip = curva_de_friccion.forward_friction_extremum_slip;
+			friccion_longitudinal.extremumValue = curva_de_friccion.forward_friction_extremum_value;
+			friccion_longitudinal.asymptoteSlip = curva_de_friccion.forward_friction_asymptote_slip;
+			friccion_longitudinal.asymptoteValue = curva_de_friccion.forward_friction_asymptote_value;
+			friccion_longitudinal.stiffness = curva_de_friccion.forward_friction_stiffness_factor;
+			array_wheel_colliders[i].forwardFriction = friccion_longitudinal;
+			var friccion_lateral = array_wheel_colliders[i].sidewaysFriction;
+			friccion_lateral.extremumSlip = curva_de_friccion.sideways_friction_extremum_slip;
+			friccion_lateral.extremumValue = curva_de_friccion.sideways_friction_extremum_value;
+			friccion_lateral.asymptoteSlip = curva_de_friccion.sideways_friction_asymptote_slip;
+			friccion_lateral.asymptoteValue = curva_de_friccion.sideways_friction_asymptote_value;
+			friccion_lateral.stiffness = curva_de_friccion.sideways_friction_stiffness_factor;
+			array_wheel_colliders[i].sidewaysFriction = friccion_lateral;
 		}
 		// Suspension is set after the loop, so the indices 0 to 3 must match the order filled in
 		// Awake.
@@ -143,30 +98,22 @@ public class ParametrosCocheIA : MonoBehaviour {
 			if( efecto == 0 )
 			{
 				
-				float forward_friction_stiffness_factor;
-				float sideways_friction_stiffness_factor;
-				forward_friction_stiffness_factor = curva_de_friccion.forward_friction_stiffness_factor;
-				var tmp0_forwardFriction = array_wheel_colliders[i].forwardFriction;
-				
-				tmp0_forwardFriction.stiffness = forward_friction_stiffness_factor;
-				array_wheel_colliders[i].forwardFriction = tmp0_forwardFriction;
-				sideways_friction_stiffness_factor = curva_de_friccion.sideways_friction_stiffness_factor;
-				var tmp1_sidewaysFriction = array_wheel_colliders[i].sidewaysFriction;
-				
-				tmp1_sidewaysFriction.stiffness = sideways_friction_stiffness_factor;
-				array_wheel_colliders[i].sidewaysFriction = tmp1_sidewaysFriction;
+				var friccion_longitudinal = array_wheel_colliders[i].forwardFriction;
+				friccion_longitudinal.stiffness = curva_de_friccion.forward_friction_stiffness_factor;
+				array_wheel_colliders[i].forwardFriction = friccion_longitudinal;
+				var friccion_lateral = array_wheel_colliders[i].sidewaysFriction;
+				friccion_lateral.stiffness = curva_de_friccion.sideways_friction_stiffness_factor;
+				array_wheel_colliders[i].sidewaysFriction = friccion_lateral;
 			}
 			else if( efecto == 5 )
 			{
 				
-				var tmp2_forwardFriction = array_wheel_colliders[i].forwardFriction;
-				
-				tmp2_forwardFriction.stiffness = 0;
-				array_wheel_colliders[i].forwardFriction = tmp2_forwardFriction;
-				var tmp3_sidewaysFriction = array_wheel_colliders[i].sidewaysFriction;
-				
-				tmp3_sidewaysFriction.stiffness = 0;
-				array_wheel_colliders[i].sidewaysFriction = tmp3_sidewaysFriction;
+				var friccion_longitudinal = array_wheel_colliders[i].forwardFriction;
+				friccion_longitudinal.stiffness = 0;
+				array_wheel_colliders[i].forwardFriction = friccion_longitudinal;
+				var friccion_lateral = array_wheel_colliders[i].sidewaysFriction;
+				friccion_lateral.stiffness = 0;
+				array_wheel_colliders[i].sidewaysFriction = friccion_lateral;
 			}
 		}
 	}
