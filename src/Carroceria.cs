@@ -55,21 +55,21 @@ public class Carroceria : MonoBehaviour
         if (this.impactos <= 5)
         {
             this.estado_carroceria = 0;
-            this.imagen_hud_status.guiTexture.texture = this.imagen_hud_status_0;
+            this.imagen_hud_status.texture = this.imagen_hud_status_0;
         }
         else
         {
             if (this.impactos > 5 && this.impactos < 10)
             {
                 this.estado_carroceria = 1;
-                this.imagen_hud_status.guiTexture.texture = this.imagen_hud_status_1;
+                this.imagen_hud_status.texture = this.imagen_hud_status_1;
             }
             else
             {
                 if (this.impactos >= 10)
                 {
                     this.estado_carroceria = 2;
-                    this.imagen_hud_status.guiTexture.texture = this.imagen_hud_status_2;
+                    this.imagen_hud_status.texture = this.imagen_hud_status_2;
                 }
 
             }
@@ -84,7 +84,7 @@ public class Carroceria : MonoBehaviour
         this.imagen_hud_status = ((GUITexture)GameObject.Find("HUDEstadoCarroceria").GetComponent(typeof(GUITexture)));
         // Briefly shows the state-1 image; the ComprobarEstadoCarroceria call in Awake replaces it
         // straight after.
-        this.imagen_hud_status.guiTexture.texture = this.imagen_hud_status_1;
+        this.imagen_hud_status.texture = this.imagen_hud_status_1;
     }
 
     public virtual void Main()

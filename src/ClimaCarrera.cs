@@ -1,9 +1,6 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
-using UnityScript.Lang;
 
 /// <summary>
 /// Runs the race weather. Awake reads the roll made by ClimaCarreraPrevia from VariablesGlobales,
@@ -149,10 +146,8 @@ public class ClimaCarrera : MonoBehaviour
 
 	public virtual void Start()
 	{
-		array_estelas_agua_ia = ((GameObject[])new UnityScript.Lang.Array(11).ToBuiltin(typeof(GameObject)));
-		// This replaces the 11-slot array built on the line above. The length now equals the
-		// number of objects tagged "EstelaAguaIA".
-		array_estelas_agua_ia = ((GameObject[])GameObject.FindGameObjectsWithTag("EstelaAguaIA"));
+		// The length equals the number of objects tagged "EstelaAguaIA".
+		array_estelas_agua_ia = GameObject.FindGameObjectsWithTag("EstelaAguaIA");
 		if ((VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP"))
 		{
 			// In championship mode the rival spray starts hidden, with no delay. This also turns

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Rolls the race weather before the race and stores it in VariablesGlobales for ClimaCarrera. It
@@ -72,8 +70,8 @@ public class ClimaCarreraPrevia : MonoBehaviour
 		// rain. The inspector array needs at least 3 entries.
 		if ((((clima == Clima.lluvioso)) && (lloviendo == false)) && lluvia_finalizada == false)
 		{
-			hud_tiempo_actual.texture = (Texture)(array_texturas_tiempo_meteorologico[1]);
-			hud_tiempo_previsto.texture = (Texture)(array_texturas_tiempo_meteorologico[2]);
+			hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[1];
+			hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[2];
 			// Real seconds become displayed minutes at 5 per 60 s, so the race clock runs 5 times
 			// faster. Example: 120 s → 10 min, 150 s → 12.5 → floored to 12 min.
 			tiempo = tiempo_inicio / 60 * 5;
@@ -84,8 +82,8 @@ public class ClimaCarreraPrevia : MonoBehaviour
 		{
 			if ((((clima == Clima.lluvioso)) && (lloviendo)))
 			{
-				hud_tiempo_actual.texture = (Texture)(array_texturas_tiempo_meteorologico[2]);
-				hud_tiempo_previsto.texture = (Texture)(array_texturas_tiempo_meteorologico[1]);
+				hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[2];
+				hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[1];
 				tiempo = duracion / 60 * 5;
 				tiempo = Mathf.FloorToInt(tiempo);
 				guitext_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + tiempo + " min";
@@ -94,8 +92,8 @@ public class ClimaCarreraPrevia : MonoBehaviour
 			{
 				if ((((clima == Clima.lluvioso)) && (lloviendo == false)) && lluvia_finalizada)
 				{
-					hud_tiempo_actual.texture = (Texture)(array_texturas_tiempo_meteorologico[1]);
-					hud_tiempo_previsto.texture = (Texture)(array_texturas_tiempo_meteorologico[1]);
+					hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[1];
+					hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[1];
 					tiempo = duracion_no_lluvia / 60 * 5;
 					tiempo = Mathf.FloorToInt(tiempo);
 					guitext_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + tiempo + " min";
@@ -104,8 +102,8 @@ public class ClimaCarreraPrevia : MonoBehaviour
 				{
 					if ((clima == Clima.soleado))
 					{
-						hud_tiempo_actual.texture = (Texture)(array_texturas_tiempo_meteorologico[0]);
-						hud_tiempo_previsto.texture = (Texture)(array_texturas_tiempo_meteorologico[0]);
+						hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[0];
+						hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[0];
 						tiempo = duracion_no_lluvia / 60 * 5;
 						tiempo = Mathf.FloorToInt(tiempo);
 						guitext_tiempo_previsto.text = TextoJuego.info_condiciones_climaticas_futuras + " " + tiempo + " min";

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
-using UnityScript.Lang;
 
 /// <summary>
 /// Spawns the player's car. In championship mode it also spawns 11 rival cars on the 12 grid points
@@ -58,7 +56,7 @@ public class ConfiguradorPartida : MonoBehaviour
 			engine_maximo_ia = 250;
 		}
 		prefab_formula_1_player = (GameObject)Resources.Load("Coches_Player/Formula1_Player", typeof(GameObject));
-		array_materiales_coches_ia = ((Material[])new UnityScript.Lang.Array(8).ToBuiltin(typeof(Material)));
+		array_materiales_coches_ia = new Material[8];
 		array_materiales_coches_ia[0] = (Material)Resources.Load("MaterialesIA/Rojo", typeof(Material));
 		array_materiales_coches_ia[1] = (Material)Resources.Load("MaterialesIA/Azul", typeof(Material));
 		array_materiales_coches_ia[2] = (Material)Resources.Load("MaterialesIA/Gris", typeof(Material));
@@ -69,7 +67,7 @@ public class ConfiguradorPartida : MonoBehaviour
 		array_materiales_coches_ia[7] = (Material)Resources.Load("MaterialesIA/Verde", typeof(Material));
 		// Grid points must be named "Punto_1" to "Punto_12". A missing one leaves a null entry,
 		// and spawning there throws.
-		array_puntos_instanciar_monoplazas = ((GameObject[])new UnityScript.Lang.Array(12).ToBuiltin(typeof(GameObject)));
+		array_puntos_instanciar_monoplazas = new GameObject[12];
 		array_puntos_instanciar_monoplazas[0] = GameObject.Find("Punto_1");
 		array_puntos_instanciar_monoplazas[1] = GameObject.Find("Punto_2");
 		array_puntos_instanciar_monoplazas[2] = GameObject.Find("Punto_3");
@@ -88,8 +86,8 @@ public class ConfiguradorPartida : MonoBehaviour
 			// gives exactly 11 rivals.
 			indice_posicion_salida_player = UnityEngine.Random.Range(0, 12);
 			player = (GameObject)Instantiate(prefab_formula_1_player, array_puntos_instanciar_monoplazas[indice_posicion_salida_player].transform.position, array_puntos_instanciar_monoplazas[indice_posicion_salida_player].transform.rotation);
-			array_formula_1_ia = ((GameObject[])new UnityScript.Lang.Array(11).ToBuiltin(typeof(GameObject)));
-			array_scripts_control_monoplaza_ia = ((ControlMonoplazaIA[])new UnityScript.Lang.Array(11).ToBuiltin(typeof(ControlMonoplazaIA)));
+			array_formula_1_ia = new GameObject[11];
+			array_scripts_control_monoplaza_ia = new ControlMonoplazaIA[11];
 			int li = 0;
 			for (int i = 0; (i < array_puntos_instanciar_monoplazas.Length); ++i)
 			{
@@ -98,7 +96,7 @@ public class ConfiguradorPartida : MonoBehaviour
 				// 0,1,2,4… fill li 0,1,2,3….
 				if ((i != indice_posicion_salida_player) && li <= array_formula_1_ia.Length)
 				{
-					array_formula_1_ia[li] = (GameObject)Instantiate((GameObject)Resources.Load("Coches_IA/Formula1_IA", typeof(GameObject)), array_puntos_instanciar_monoplazas[i].transform.position, array_puntos_instanciar_monoplazas[i].transform.rotation);
+					array_formula_1_ia[li] = (GameObject)Instantiate(Resources.Load("Coches_IA/Formula1_IA", typeof(GameObject)), array_puntos_instanciar_monoplazas[i].transform.position, array_puntos_instanciar_monoplazas[i].transform.rotation);
 				}
 				else
 				{
@@ -164,20 +162,20 @@ public class ConfiguradorPartida : MonoBehaviour
 
 	public virtual void EstablecerNombresPilotosIA()
 	{
-		UnityScript.Lang.Array nombres_pilotos_ia = new UnityScript.Lang.Array(11);
+		string[] nombres_pilotos_ia = new string[11];
 		for (int i = 0; (i < array_formula_1_ia.Length); ++i)
 		{
 			// Saved names under "NombrePilotoIA_1" to "NombrePilotoIA_11" override the defaults.
 			// The defaults array and array_iconos_pilotos both need at least 11 entries.
 			nombres_pilotos_ia[i] = PlayerPrefs.GetString("NombrePilotoIA_" + (i + 1), VariablesGlobales.array_nombres_pilotos_predeterminados[i]);
-			array_scripts_control_monoplaza_ia[i].SetNombrePiloto((string)nombres_pilotos_ia[i]);
+			array_scripts_control_monoplaza_ia[i].SetNombrePiloto(nombres_pilotos_ia[i]);
 			array_scripts_control_monoplaza_ia[i].SetIconoPiloto(array_iconos_pilotos[i]);
 		}
 	}
 
 	public virtual void CambiarMaterialesIA()
 	{
-		array_colores_seleccionados = ((int[])new UnityScript.Lang.Array(11).ToBuiltin(typeof(int)));
+		array_colores_seleccionados = new int[11];
 		int ultimo_indice = 0;
 		for (int i = 0; (i < 11); ++i)
 		{
@@ -197,7 +195,7 @@ public class ConfiguradorPartida : MonoBehaviour
 
 	public virtual void EstablecerCarriles()
 	{
-		int indice = default(int);
+		int indice = 0;
 		// Lanes go 0,1,2,0,1,2… so the 11 rivals are spread over three lanes (4, 4 and 3).
 		for (int i = 0; (i < array_formula_1_ia.Length); ++i)
 		{

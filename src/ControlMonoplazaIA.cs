@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 /// <summary>
 /// Computer car that steers towards waypoints and applies the same torque to all
 /// four wheels.

@@ -75,8 +75,8 @@ public class EscenaResumenGP : MonoBehaviour
 		Publicidad.MostrarIntersticialAdmob();
 		// The standings grid holds 12 drivers by 18 circuits. Row 0 is the player, as the win
 		// check below assumes.
-		matriz_puntuaciones = (int[,])System.Array.CreateInstance(typeof(int), 12, 18);
-		array_puntuaciones_totales = (int[])new UnityScript.Lang.Array(12).ToBuiltin(typeof(int));
+		matriz_puntuaciones = new int[12, 18];
+		array_puntuaciones_totales = new int[12];
 		array_puntos_totales = new UnityScript.Lang.Array(12);
 		// The totals must be filled before the win check that follows reads them.
 		CalcularPuntuacionTotal();

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using UnityScript.Lang;
-using Boo.Lang;
 
 [System.Serializable]
 public class GameLogic : MonoBehaviour {
@@ -69,8 +67,8 @@ public class GameLogic : MonoBehaviour {
 		VariablesGlobales.reproducir_musica_menus = false;
 		// Twelve slots, one per driver, with index 0 for the player. The counts start at zero so
 		// nobody has passed a checkpoint at the start.
-		array_variables_contador = (int[])new Array(12).ToBuiltin(typeof(int));
-		array_posiciones_finales_players = (int[])new Array(12).ToBuiltin(typeof(int));
+		array_variables_contador = new int[12];
+		array_posiciones_finales_players = new int[12];
 		for (int i2 = 0; i2 < 12; i2++)
 		{
 			array_variables_contador[i2] = 0;
@@ -250,44 +248,44 @@ public class GameLogic : MonoBehaviour {
 	/// </summary>
 	public virtual void EstablecerPosicionesFinalCarrera()
 	{
-		for (int i2 = 0; i2 < (int)array_posiciones_finales_players.Length; i2++)
+		for (int i2 = 0; i2 < array_posiciones_finales_players.Length; i2++)
 		{
 			array_posiciones_finales_players[i2] = 0;
 		}
 		UnityScript.Lang.Array array = (UnityScript.Lang.Array)array_variables_contador;
 		UnityScript.Lang.Array array2 = (UnityScript.Lang.Array)array_variables_contador;
 		array.Sort();
-		for (int i = 11; 0 <= (int)i; i += -1)
+		for (int i = 11; i >= 0; i--)
 		{
-			for (int j = 11; 0 <= (int)j; j += -1)
+			for (int j = 11; j >= 0; j--)
 			{
 				if((Boo.Lang.Runtime.RuntimeServices.EqualityOperator(array[i], array2[j])) && array_posiciones_finales_players[j] == 0)
 				{
 					// Sorted index 11 holds the highest count, so it maps to place 1, and index 0
 					// maps to place 12. In general the place is 12 minus the index.
-					if((int)i == 11)
+					if(i == 11)
 						array_posiciones_finales_players[j] = 1;
-					else if((int)i == 10)
+					else if(i == 10)
 							array_posiciones_finales_players[j] = 2;
-						else if((int)i == 9)
+						else if(i == 9)
 								array_posiciones_finales_players[j] = 3;
-							else if((int)i == 8)
+							else if(i == 8)
 									array_posiciones_finales_players[j] = 4;
-								else if((int)i == 7)
+								else if(i == 7)
 										array_posiciones_finales_players[j] = 5;
-									else if((int)i == 6)
+									else if(i == 6)
 											array_posiciones_finales_players[j] = 6;
-										else if((int)i == 5)
+										else if(i == 5)
 												array_posiciones_finales_players[j] = 7;
-											else if((int)i == 4)
+											else if(i == 4)
 													array_posiciones_finales_players[j] = 8;
-												else if((int)i == 3)
+												else if(i == 3)
 														array_posiciones_finales_players[j] = 9;
-													else if((int)i == 2)
+													else if(i == 2)
 															array_posiciones_finales_players[j] = 10;
-														else if((int)i == 1)
+														else if(i == 1)
 																array_posiciones_finales_players[j] = 11;
-															else if((int)i == 0)
+															else if(i == 0)
 																	array_posiciones_finales_players[j] = 12;
 					break;
 				}
@@ -301,7 +299,7 @@ public class GameLogic : MonoBehaviour {
 		// drivers 1 to 4 get 5 to 9 and the rest get 0 to 4. Every rival therefore scores at least
 		// 0, and drivers 1 to 4 always rank above drivers 5 to 11.
 		array_variables_contador[0] = 0;
-		for (int i = 1; i < (int)array_variables_contador.Length; i++)
+		for (int i = 1; i < array_variables_contador.Length; i++)
 		{
 			if(i < 5)
 			{

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 /// <summary>
 /// Shows an arrow and a distance for the closest computer car behind the player, drawing it in
 /// screen space.
@@ -34,7 +33,7 @@ public class IndicadorTrasero : MonoBehaviour {
 		player = GameObject.FindGameObjectWithTag("Player");
 		// Each tag Player_IA_0 to Player_IA_10 must exist, because Update reads every slot without
 		// checking for null.
-		array_players_ia = (GameObject[])new Array(11).ToBuiltin(typeof(GameObject));
+		array_players_ia = new GameObject[11];
 		array_players_ia[0] = GameObject.FindGameObjectWithTag("Player_IA_0");
 		array_players_ia[1] = GameObject.FindGameObjectWithTag("Player_IA_1");
 		array_players_ia[2] = GameObject.FindGameObjectWithTag("Player_IA_2");

@@ -81,7 +81,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
     public virtual void Start()
     {
         // Four false flags, one per control-layout button.
-        this.array_botones_seleccion_control_pulsado = ((bool[])new UnityScript.Lang.Array(4).ToBuiltin(typeof(bool)));
+        this.array_botones_seleccion_control_pulsado = new bool[4];
         // Needs exactly one object tagged "Player" carrying ParametrosCoche and
         // ControlCochePlayer; otherwise the lines after throw.
         this.player = GameObject.FindGameObjectWithTag("Player");
@@ -415,7 +415,7 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
                 else if (this.array_botones_seleccion_control_pulsado[0] || this.array_botones_seleccion_control_pulsado[1] || this.array_botones_seleccion_control_pulsado[2] || this.array_botones_seleccion_control_pulsado[3])
                 {
                     // Starts at 0, so if no set flag is found the mark falls on layout 0.
-                    int id_control = default(int);
+                    int id_control = 0;
                     for (int i = 0; i < this.array_botones_seleccion_control.Length; i++)
                     {
                         if (this.array_botones_seleccion_control_pulsado[i])

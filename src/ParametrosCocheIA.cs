@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 /// <summary>
 /// Holds the four wheel colliders of a computer car and applies the friction curve and suspension
 /// height to them.
@@ -43,7 +42,7 @@ public class ParametrosCocheIA : MonoBehaviour {
 		
 		// Fixed order front right, front left, rear right, rear left; the loops below rely on
 		// exactly four entries.
-		array_wheel_colliders = (WheelCollider[])new Array(4).ToBuiltin(typeof(WheelCollider));
+		array_wheel_colliders = new WheelCollider[4];
 		array_wheel_colliders[0] = wheel_collider_delantero_derecho;
 		array_wheel_colliders[1] = wheel_collider_delantero_izquierdo;
 		array_wheel_colliders[2] = wheel_collider_trasero_derecho;

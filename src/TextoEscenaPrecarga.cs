@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -40,8 +39,8 @@ public class TextoEscenaPrecarga : MonoBehaviour
 		guitext_boton_menu_principal.text = TextoJuego.boton_menu_principal;
 		// The lap count is a literal prefix joined to the translated word, for example "10 " plus
 		// the word for laps. Changing the number here does not change the race length.
-		guitext_boton_10_vueltas.text = RuntimeServices.op_Addition("10 ", TextoJuego.vueltas);
-		guitext_boton_20_vueltas.text = RuntimeServices.op_Addition("20 ", TextoJuego.vueltas);
+		guitext_boton_10_vueltas.text = "10 " + TextoJuego.vueltas;
+		guitext_boton_20_vueltas.text = "20 " + TextoJuego.vueltas;
 		guitext_boton_dificultad_normal.text = TextoJuego.dificultad_normal;
 		guitext_boton_dificultad_dificil.text = TextoJuego.dificultad_dificil;
 		guitext_boton_derrape_activado.text = TextoJuego.derrape_fuera_pista_activado;

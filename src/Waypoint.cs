@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 /// <summary>
 /// A node of the route. next continues the lap, and array_waypoints_pitlane holds one pit entry for
 /// each computer car.
@@ -16,7 +15,7 @@ public class Waypoint : MonoBehaviour {
 	
 	public virtual void Awake () {
 		
-		if( !((Object)next) )
+		if( !next )
 		{
 			
 			Debug.Log("This waypoint is not connected, you need to set the next waypoint!", this);
@@ -53,7 +52,7 @@ public class Waypoint : MonoBehaviour {
 	
 	public virtual void OnDrawGizmos () {
 		
-		if( (Object)next )
+		if( next )
 		{
 			
 			Gizmos.color = Color.green;
@@ -63,7 +62,7 @@ public class Waypoint : MonoBehaviour {
 	
 	public virtual void OnDrawGizmosSelected () {
 		
-		if( (Object)next )
+		if( next )
 		{
 			
 			Gizmos.color = Color.red;

@@ -23,18 +23,6 @@ namespace UnityScript.Lang
 			set { elementos[indice] = value; }
 		}
 
-		/// <summary>
-		/// A copy typed as a built-in array; empty slots become the type's default.
-		/// </summary>
-		public System.Array ToBuiltin(Type type)
-		{
-			System.Array resultado = System.Array.CreateInstance(type, elementos.Count);
-			for (int i = 0; i < elementos.Count; i++)
-				if (elementos[i] != null)
-					resultado.SetValue(elementos[i], i);
-			return resultado;
-		}
-
 		public void Sort()
 		{
 			elementos.Sort(Comparer<object>.Default);
@@ -65,11 +53,6 @@ namespace Boo.Lang.Runtime
 			if (lhs is IConvertible && rhs is IConvertible && !(lhs is string) && !(rhs is string))
 				return Convert.ToDouble(lhs) == Convert.ToDouble(rhs);
 			return Equals(lhs, rhs);
-		}
-
-		public static string op_Addition(string lhs, string rhs)
-		{
-			return lhs + rhs;
 		}
 	}
 }
