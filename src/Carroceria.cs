@@ -14,10 +14,6 @@ public class Carroceria : MonoBehaviour
     private int estado_carroceria = 0;
     private ParametrosCoche script_parametros_coche;
 
-    public Carroceria()
-    {
-    }
-
     public virtual int GetEstadoCarroceria()
     {
         return this.estado_carroceria;
@@ -85,10 +81,6 @@ public class Carroceria : MonoBehaviour
         // Briefly shows the state-1 image; the ComprobarEstadoCarroceria call in Awake replaces it
         // straight after.
         this.imagen_hud_status.texture = this.imagen_hud_status_1;
-    }
-
-    public virtual void Main()
-    {
     }
 
 }

@@ -14,10 +14,6 @@ public class ChoqueIrreparable : MonoBehaviour
     public Transform punto_explosion;
     public GameObject particulas_humo;
 
-    public ChoqueIrreparable()
-    {
-    }
-
     public virtual void OnEnable()
     {
         // All constraints are removed so the explosion can spin and lift the car freely.
@@ -51,10 +47,6 @@ public class ChoqueIrreparable : MonoBehaviour
     {
         yield return new WaitForSeconds(this.tiempo_aparicion_humo);
         this.particulas_humo.SetActive(true);
-    }
-
-    public virtual void Main()
-    {
     }
 
 }

@@ -102,7 +102,7 @@ public class ClimaCarrera : MonoBehaviour
 		// A scene object named exactly "Luz_1" with a Light component is required, or the next
 		// lines throw.
 		luz = (Light)GameObject.Find("Luz_1").GetComponent(typeof(Light));
-		if ((clima == Clima.soleado))
+		if (clima == Clima.soleado)
 		{
 			RenderSettings.fogMode = FogMode.Linear;
 			RenderSettings.fogStartDistance = 100f;
@@ -119,7 +119,7 @@ public class ClimaCarrera : MonoBehaviour
 		{
 			// A rainy race without rain yet uses the clear ambient colour but the dimmer cloudy
 			// light. TransicionClima starts from that level.
-			if ((clima == Clima.lluvioso))
+			if (clima == Clima.lluvioso)
 			{
 				RenderSettings.fogMode = FogMode.Linear;
 				RenderSettings.fogStartDistance = 100f;
@@ -148,7 +148,7 @@ public class ClimaCarrera : MonoBehaviour
 	{
 		// The length equals the number of objects tagged "EstelaAguaIA".
 		array_estelas_agua_ia = GameObject.FindGameObjectsWithTag("EstelaAguaIA");
-		if ((VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP"))
+		if (VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP")
 		{
 			// In championship mode the rival spray starts hidden, with no delay. This also turns
 			// the tail lights off and marks the track dry, so a dry start is the default.
@@ -162,7 +162,7 @@ public class ClimaCarrera : MonoBehaviour
 		{
 			particulas_lluvia.SetActive(true);
 			StartCoroutine_Auto(script_efectos_coche.ActivarEstelaAgua(0f));
-			if ((VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP"))
+			if (VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP")
 			{
 				StartCoroutine_Auto(ActivarEstelaAguaIA(0f));
 			}
@@ -173,7 +173,7 @@ public class ClimaCarrera : MonoBehaviour
 	{
 		// The rain runs once per race: wait tiempo_inicio_lluvia, then rain for duracion_lluvia,
 		// then lluvia_finalizada stops this block for good.
-		if ((((clima == Clima.lluvioso)) && (lluvia_finalizada == false)))
+		if (clima == Clima.lluvioso && lluvia_finalizada == false)
 		{
 			if (tiempo_inicio_lluvia > 0)
 			{
@@ -181,14 +181,14 @@ public class ClimaCarrera : MonoBehaviour
 			}
 			else
 			{
-				if ((((tiempo_inicio_lluvia <= 0)) && (lloviendo == false)))
+				if (tiempo_inicio_lluvia <= 0 && lloviendo == false)
 				{
 					particulas_lluvia.SetActive(true);
 					lloviendo = true;
 					// The track only turns wet 20 s after rain starts, through ActivarEstelaAguaIA
 					// → PistaSeca(false).
 					StartCoroutine_Auto(script_efectos_coche.ActivarEstelaAgua(20f));
-					if ((VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP"))
+					if (VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP")
 					{
 						StartCoroutine_Auto(ActivarEstelaAguaIA(20f));
 					}
@@ -201,14 +201,14 @@ public class ClimaCarrera : MonoBehaviour
 					}
 					else
 					{
-						if ((((duracion_lluvia <= 0)) && (lloviendo)))
+						if (duracion_lluvia <= 0 && lloviendo)
 						{
 							lloviendo = false;
 							// Drying takes 30 s, longer than the 20 s wetting. The rain particles
 							// stop at once, but pista_seca stays false until the coroutines
 							// finish.
 							StartCoroutine_Auto(script_efectos_coche.DesactivarEstelaAgua(30f));
-							if ((VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP"))
+							if (VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP")
 							{
 								StartCoroutine_Auto(DesactivarEstelaAguaIA(30f));
 							}
@@ -220,7 +220,7 @@ public class ClimaCarrera : MonoBehaviour
 			}
 		}
 		TransicionClima();
-		if ((duracion_no_lluvia > 0))
+		if (duracion_no_lluvia > 0)
 		{
 			// The dry-spell countdown runs only in sunny races or after the rain has ended. In a
 			// rainy race it stays frozen until then.
@@ -229,7 +229,7 @@ public class ClimaCarrera : MonoBehaviour
 				duracion_no_lluvia -= Time.deltaTime;
 			}
 		}
-		if ((duracion_no_lluvia <= 0))
+		if (duracion_no_lluvia <= 0)
 		{
 			// When the countdown runs out it restarts at a random 200 to 299 s. The int Range
 			// overload never returns 300.
@@ -237,7 +237,7 @@ public class ClimaCarrera : MonoBehaviour
 		}
 		tiempo_actualizacion += Time.deltaTime;
 		// The HUD forecast refreshes about every 5 s rather than every frame.
-		if ((tiempo_actualizacion > 5))
+		if (tiempo_actualizacion > 5)
 		{
 			tiempo_actualizacion = 0;
 			script_gui_carrera.ActualizarHUDPrevisionTiempoCarrera(clima, lloviendo, lluvia_finalizada, tiempo_inicio_lluvia, duracion_lluvia, duracion_no_lluvia);
@@ -246,19 +246,19 @@ public class ClimaCarrera : MonoBehaviour
 
 	public virtual void TransicionClima()
 	{
-		if ((((clima == Clima.lluvioso)) && (lloviendo == true)))
+		if (clima == Clima.lluvioso && lloviendo == true)
 		{
 			// Light fades at 0.1 per second while raining and rises at 0.1 per second once the
 			// rain stops. The >= and <= checks let each fade overshoot its target by at most one
 			// frame's step.
-			if ((luz.light.intensity >= intensidad_luz_lluvia))
+			if (luz.light.intensity >= intensidad_luz_lluvia)
 			{
 				luz.light.intensity = luz.light.intensity - Time.deltaTime * 0.1f;
 			}
 		}
 		else
 		{
-			if ((((clima == Clima.lluvioso)) && (lloviendo == false)) && luz.light.intensity <= intensidad_luz_nublado)
+			if (clima == Clima.lluvioso && lloviendo == false && luz.light.intensity <= intensidad_luz_nublado)
 			{
 				luz.light.intensity = luz.light.intensity + Time.deltaTime * 0.1f;
 			}
@@ -268,7 +268,7 @@ public class ClimaCarrera : MonoBehaviour
 	public virtual IEnumerator ActivarEstelaAguaIA(float t)
 	{
 		yield return new WaitForSeconds(t);
-		for (int i = 0; (i < array_estelas_agua_ia.Length); ++i)
+		for (int i = 0; i < array_estelas_agua_ia.Length; ++i)
 		{
 			array_estelas_agua_ia[i].SetActive(true);
 		}
@@ -279,7 +279,7 @@ public class ClimaCarrera : MonoBehaviour
 	public virtual IEnumerator DesactivarEstelaAguaIA(float t)
 	{
 		yield return new WaitForSeconds(t);
-		for (int i = 0; (i < array_estelas_agua_ia.Length); ++i)
+		for (int i = 0; i < array_estelas_agua_ia.Length; ++i)
 		{
 			array_estelas_agua_ia[i].SetActive(false);
 		}

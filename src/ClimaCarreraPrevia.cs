@@ -22,15 +22,11 @@ public class ClimaCarreraPrevia : MonoBehaviour
 
 	public Texture2D[] array_texturas_tiempo_meteorologico ;
 
-	public ClimaCarreraPrevia()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		// Range(0, 3) returns 0, 1 or 2, so rain is picked 1 time in 3.
 		int tiempo_aleatorio_cambio_clima = UnityEngine.Random.Range(0, 3);
-		if ((tiempo_aleatorio_cambio_clima != 2))
+		if (tiempo_aleatorio_cambio_clima != 2)
 		{
 			// The int overloads make sunny temperatures 25 to 39 and rainy ones 20 to 29.
 			VariablesGlobales.temperatura_pista = UnityEngine.Random.Range(25, 40);
@@ -42,7 +38,7 @@ public class ClimaCarreraPrevia : MonoBehaviour
 		else
 		{
 			int comienza_lloviendo = UnityEngine.Random.Range(0, 2);
-			if ((comienza_lloviendo > 0))
+			if (comienza_lloviendo > 0)
 			{
 				VariablesGlobales.lloviendo = true;
 				// Either it rains from the start (tiempo_inicio 0) or rain begins after 60 to 239
@@ -68,7 +64,7 @@ public class ClimaCarreraPrevia : MonoBehaviour
 		float tiempo;
 		// Texture slots in array_texturas_tiempo_meteorologico are 0 sunny, 1 cloudy or dry, 2
 		// rain. The inspector array needs at least 3 entries.
-		if ((((clima == Clima.lluvioso)) && (lloviendo == false)) && lluvia_finalizada == false)
+		if (clima == Clima.lluvioso && lloviendo == false && lluvia_finalizada == false)
 		{
 			hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[1];
 			hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[2];
@@ -80,7 +76,7 @@ public class ClimaCarreraPrevia : MonoBehaviour
 		}
 		else
 		{
-			if ((((clima == Clima.lluvioso)) && (lloviendo)))
+			if (clima == Clima.lluvioso && lloviendo)
 			{
 				hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[2];
 				hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[1];
@@ -90,7 +86,7 @@ public class ClimaCarreraPrevia : MonoBehaviour
 			}
 			else
 			{
-				if ((((clima == Clima.lluvioso)) && (lloviendo == false)) && lluvia_finalizada)
+				if (clima == Clima.lluvioso && lloviendo == false && lluvia_finalizada)
 				{
 					hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[1];
 					hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[1];
@@ -100,7 +96,7 @@ public class ClimaCarreraPrevia : MonoBehaviour
 				}
 				else
 				{
-					if ((clima == Clima.soleado))
+					if (clima == Clima.soleado)
 					{
 						hud_tiempo_actual.texture = array_texturas_tiempo_meteorologico[0];
 						hud_tiempo_previsto.texture = array_texturas_tiempo_meteorologico[0];

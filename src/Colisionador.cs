@@ -15,10 +15,6 @@ public class Colisionador : MonoBehaviour
     private bool impactando_con_ia = false;
     private string tag_player_ia;
 
-    public Colisionador()
-    {
-    }
-
     /// <summary>
     /// Stays true for about a second after a counted hit, or permanently after a fatal one.
     /// </summary>
@@ -164,10 +160,6 @@ public class Colisionador : MonoBehaviour
         this.particulas_impacto.SetActive(true);
         yield return new WaitForSeconds(0.5f);
         this.particulas_impacto.SetActive(false);
-    }
-
-    public virtual void Main()
-    {
     }
 
 }

@@ -34,10 +34,6 @@ public class ConfiguradorPartida : MonoBehaviour
 
 	private ParametrosCoche script_parametros_coche ;
 
-	public ConfiguradorPartida()
-	{
-	}
-
 	public virtual GameObject[] GetArrayMonoplazasIA()
 	{
 		return array_formula_1_ia;
@@ -47,7 +43,7 @@ public class ConfiguradorPartida : MonoBehaviour
 	{
 		script_control_luces_traseras = (ControlLucesTraseras)GetComponent(typeof(ControlLucesTraseras));
 		// Difficulty 0 caps rival torque at 220; any other difficulty caps it at 250.
-		if ((VariablesGlobales.GetDificultad() == 0))
+		if (VariablesGlobales.GetDificultad() == 0)
 		{
 			engine_maximo_ia = 220;
 		}
@@ -80,7 +76,7 @@ public class ConfiguradorPartida : MonoBehaviour
 		array_puntos_instanciar_monoplazas[9] = GameObject.Find("Punto_10");
 		array_puntos_instanciar_monoplazas[10] = GameObject.Find("Punto_11");
 		array_puntos_instanciar_monoplazas[11] = GameObject.Find("Punto_12");
-		if ((VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP"))
+		if (VariablesGlobales.modo_juego == "WORLD_CHAMPIONSHIP")
 		{
 			// The player gets a random slot from 0 to 11, and every other slot gets a rival. That
 			// gives exactly 11 rivals.
@@ -89,12 +85,12 @@ public class ConfiguradorPartida : MonoBehaviour
 			array_formula_1_ia = new GameObject[11];
 			array_scripts_control_monoplaza_ia = new ControlMonoplazaIA[11];
 			int li = 0;
-			for (int i = 0; (i < array_puntos_instanciar_monoplazas.Length); ++i)
+			for (int i = 0; i < array_puntos_instanciar_monoplazas.Length; ++i)
 			{
 				// li counts only rival slots. The decrement on the player's slot cancels the later
 				// ++, so li stays in step with the 11-entry array. Example: player at 3 → points
 				// 0,1,2,4… fill li 0,1,2,3….
-				if ((i != indice_posicion_salida_player) && li <= array_formula_1_ia.Length)
+				if (i != indice_posicion_salida_player && li <= array_formula_1_ia.Length)
 				{
 					array_formula_1_ia[li] = (GameObject)Instantiate(Resources.Load("Coches_IA/Formula1_IA", typeof(GameObject)), array_puntos_instanciar_monoplazas[i].transform.position, array_puntos_instanciar_monoplazas[i].transform.rotation);
 				}
@@ -104,7 +100,7 @@ public class ConfiguradorPartida : MonoBehaviour
 				}
 				li++;
 			}
-			for (int i = 0; (i < array_formula_1_ia.Length); ++i)
+			for (int i = 0; i < array_formula_1_ia.Length; ++i)
 			{
 				// Each rival gets its own tag, "Player_IA_0" to "Player_IA_10". These tags must
 				// exist in the project's tag list, or setting them fails.
@@ -130,7 +126,7 @@ public class ConfiguradorPartida : MonoBehaviour
 	{
 		// Torque drops down the array from the cap. Easy: 220 down to 180 (−40). Otherwise: 250
 		// down to 202 (−48), with wider gaps. The order follows spawn order, not grid position.
-		if ((VariablesGlobales.GetDificultad() == 0))
+		if (VariablesGlobales.GetDificultad() == 0)
 		{
 			array_scripts_control_monoplaza_ia[0].SetEngineTorqueBase(engine_maximo_ia);
 			array_scripts_control_monoplaza_ia[1].SetEngineTorqueBase(engine_maximo_ia - 8);
@@ -163,7 +159,7 @@ public class ConfiguradorPartida : MonoBehaviour
 	public virtual void EstablecerNombresPilotosIA()
 	{
 		string[] nombres_pilotos_ia = new string[11];
-		for (int i = 0; (i < array_formula_1_ia.Length); ++i)
+		for (int i = 0; i < array_formula_1_ia.Length; ++i)
 		{
 			// Saved names under "NombrePilotoIA_1" to "NombrePilotoIA_11" override the defaults.
 			// The defaults array and array_iconos_pilotos both need at least 11 entries.
@@ -177,12 +173,12 @@ public class ConfiguradorPartida : MonoBehaviour
 	{
 		array_colores_seleccionados = new int[11];
 		int ultimo_indice = 0;
-		for (int i = 0; (i < 11); ++i)
+		for (int i = 0; i < 11; ++i)
 		{
 			// The default colours cycle through the 8 materials: rivals 0 to 7 get 0 to 7, and
 			// rivals 8 to 10 get 0 to 2 again. A saved value must be in 0 to 7 to index the
 			// material array.
-			if ((i == 8))
+			if (i == 8)
 			{
 				ultimo_indice = 0;
 			}
@@ -197,7 +193,7 @@ public class ConfiguradorPartida : MonoBehaviour
 	{
 		int indice = 0;
 		// Lanes go 0,1,2,0,1,2… so the 11 rivals are spread over three lanes (4, 4 and 3).
-		for (int i = 0; (i < array_formula_1_ia.Length); ++i)
+		for (int i = 0; i < array_formula_1_ia.Length; ++i)
 		{
 			array_scripts_control_monoplaza_ia[i].SetCarril(indice);
 			indice++;

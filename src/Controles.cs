@@ -406,8 +406,4 @@ public class Controles : MonoBehaviour
         }
 
     }
-
-    public virtual void Main()
-    {
-    }
 }

@@ -11,9 +11,6 @@ public class EfectoAguaCamara : MonoBehaviour
     public Transform centro;
     public float speed;
     private float tiempo_reinicio;
-    public EfectoAguaCamara()
-    {
-    }
     public virtual void Start()
     {
         gota_derecha.transform.position = centro.position;
@@ -33,9 +30,5 @@ public class EfectoAguaCamara : MonoBehaviour
         }
         this.gota_derecha.transform.Translate(Vector3.right * Time.deltaTime * speed);
         gota_izquierda.transform.Translate(Vector3.left * Time.deltaTime * speed);
-    }
-
-    public virtual void Main()
-    {
     }
 }

@@ -382,8 +382,4 @@ public class EscenaResumenGP : MonoBehaviour
 			Application.LoadLevel(escena);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

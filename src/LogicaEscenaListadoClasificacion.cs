@@ -113,8 +113,4 @@ public class LogicaEscenaListadoClasificacion : MonoBehaviour
 			Application.LoadLevel(escena);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -61,10 +61,6 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
     private Vector2 input_position;
     private bool cargando_escena = false;
 
-    public MenuAjustes_Y_Pausa()
-    {
-    }
-
     /// <summary>
     /// Skin metrics and localized labels are set in Awake so they are ready before the first OnGUI.
     /// </summary>
@@ -511,10 +507,6 @@ public class MenuAjustes_Y_Pausa : MonoBehaviour
             Application.LoadLevel(escena);
         }
 
-    }
-
-    public virtual void Main()
-    {
     }
 
 }

@@ -5,7 +5,6 @@ using UnityEngine;
 /// </summary>
 public class ModificadorEngineTorqueIA : MonoBehaviour {
 	
-	public ModificadorEngineTorqueIA(){}
 	ClimaCarrera script_clima_carrera;
 
 	// Use this for initialization

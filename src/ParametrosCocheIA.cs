@@ -4,7 +4,6 @@ using UnityEngine;
 /// height to them.
 /// </summary>
 public class ParametrosCocheIA : MonoBehaviour {
-	public ParametrosCocheIA(){}
 	public WheelCollider wheel_collider_delantero_derecho;
 	public WheelCollider wheel_collider_delantero_izquierdo;
 	public WheelCollider wheel_collider_trasero_derecho;
