@@ -84,21 +84,21 @@ public class ConfiguradorPartida : MonoBehaviour
 			player = (GameObject)Instantiate(prefab_formula_1_player, array_puntos_instanciar_monoplazas[indice_posicion_salida_player].transform.position, array_puntos_instanciar_monoplazas[indice_posicion_salida_player].transform.rotation);
 			array_formula_1_ia = new GameObject[11];
 			array_scripts_control_monoplaza_ia = new ControlMonoplazaIA[11];
-			int li = 0;
+			int indice_rival = 0;
 			for (int i = 0; i < array_puntos_instanciar_monoplazas.Length; ++i)
 			{
-				// li counts only rival slots. The decrement on the player's slot cancels the later
-				// ++, so li stays in step with the 11-entry array. Example: player at 3 → points
-				// 0,1,2,4… fill li 0,1,2,3….
-				if (i != indice_posicion_salida_player && li <= array_formula_1_ia.Length)
+				// indice_rival counts only rival slots. The decrement on the player's slot cancels
+				// the later ++, so indice_rival stays in step with the 11-entry array. Example:
+				// player at 3 → points 0,1,2,4… fill indice_rival 0,1,2,3….
+				if (i != indice_posicion_salida_player && indice_rival <= array_formula_1_ia.Length)
 				{
-					array_formula_1_ia[li] = (GameObject)Instantiate(Resources.Load("Coches_IA/Formula1_IA", typeof(GameObject)), array_puntos_instanciar_monoplazas[i].transform.position, array_puntos_instanciar_monoplazas[i].transform.rotation);
+					array_formula_1_ia[indice_rival] = (GameObject)Instantiate(Resources.Load("Coches_IA/Formula1_IA", typeof(GameObject)), array_puntos_instanciar_monoplazas[i].transform.position, array_puntos_instanciar_monoplazas[i].transform.rotation);
 				}
 				else
 				{
-					li--;
+					indice_rival--;
 				}
-				li++;
+				indice_rival++;
 			}
 			for (int i = 0; i < array_formula_1_ia.Length; ++i)
 			{

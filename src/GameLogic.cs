@@ -19,7 +19,7 @@ public class GameLogic : MonoBehaviour {
 	private EntradaPitStop script_entrada_pitstop;
 	private bool efectuar_paradas = true;
 	private bool crono_iniciado = false;
-	private int i = 1;
+	private int siguiente_contador = 1;
 	//
 	
 	//VARIABLES DE SALIDA-LLEGADA
@@ -69,9 +69,9 @@ public class GameLogic : MonoBehaviour {
 		// nobody has passed a checkpoint at the start.
 		array_variables_contador = new int[12];
 		array_posiciones_finales_players = new int[12];
-		for (int i2 = 0; i2 < 12; i2++)
+		for (int i = 0; i < 12; i++)
 		{
-			array_variables_contador[i2] = 0;
+			array_variables_contador[i] = 0;
 		}
 		if(VariablesGlobales.modo_juego == "VUELTA_RAPIDA")
 		{
@@ -104,13 +104,13 @@ public class GameLogic : MonoBehaviour {
 				script_cronometro.Cronometro();
 			
 			// Each entry of array_variables_contador is a driver's checkpoint count, and index 0
-			// is the player. i is the next count to react to, so each checkpoint is handled
-			// exactly once.
-			if(array_variables_contador[0] == i)
+			// is the player. siguiente_contador is the next count to react to, so each checkpoint
+			// is handled exactly once.
+			if(array_variables_contador[0] == siguiente_contador)
 			{
 				// Ten counts make up one lap. Lap 1 ends when the count reaches 11, and lap 2 when
 				// it reaches 21.
-				if(i == ((10*lap)+1))
+				if(siguiente_contador == ((10*lap)+1))
 				{
 					lap++;
 					// The best lap is kept only if the timer reads strictly less than the stored
@@ -123,7 +123,7 @@ public class GameLogic : MonoBehaviour {
 					script_cronometro.IniciarCronometro();
 					VariablesGlobales.numero_total_vuelta_rapida++;
 				}
-				i++;
+				siguiente_contador++;
 			}
 		}
 		else
@@ -139,43 +139,43 @@ public class GameLogic : MonoBehaviour {
 				if(crono_iniciado)
 					script_cronometro.Cronometro();
 				
-				if(array_variables_contador[0] == i)
+				if(array_variables_contador[0] == siguiente_contador)
 				{
 					// The position is 1 plus the number of rivals whose count is already at or
 					// past the player's count. A rival on the same count is ranked ahead of the
 					// player.
 					posicion_carrera_player = 1;
-					if(array_variables_contador[1] >= i)
+					if(array_variables_contador[1] >= siguiente_contador)
 						posicion_carrera_player++;
-					if(array_variables_contador[2] >= i)
+					if(array_variables_contador[2] >= siguiente_contador)
 						posicion_carrera_player++;
-					if(array_variables_contador[3] >= i)
+					if(array_variables_contador[3] >= siguiente_contador)
 						posicion_carrera_player++;
-					if(array_variables_contador[4] >= i)
+					if(array_variables_contador[4] >= siguiente_contador)
 						posicion_carrera_player++;
-					if(array_variables_contador[5] >= i)
+					if(array_variables_contador[5] >= siguiente_contador)
 						posicion_carrera_player++;
-					if(array_variables_contador[6] >= i)
+					if(array_variables_contador[6] >= siguiente_contador)
 						posicion_carrera_player++;
-					if(array_variables_contador[7] >= i)
+					if(array_variables_contador[7] >= siguiente_contador)
 						posicion_carrera_player++;
-					if(array_variables_contador[8] >= i)
+					if(array_variables_contador[8] >= siguiente_contador)
 						posicion_carrera_player++;
-					if(array_variables_contador[9] >= i)
+					if(array_variables_contador[9] >= siguiente_contador)
 						posicion_carrera_player++;
-					if(array_variables_contador[10] >= i)
+					if(array_variables_contador[10] >= siguiente_contador)
 						posicion_carrera_player++;
-					if(array_variables_contador[11] >= i)
+					if(array_variables_contador[11] >= siguiente_contador)
 						posicion_carrera_player++;
 					// With 5 laps selected, the last-lap message shows at count 41 and the finish
 					// HUD at count 51.
-					if(i == ((10*(VariablesGlobales.numero_vueltas_seleccionadas-1))+1))
+					if(siguiente_contador == ((10*(VariablesGlobales.numero_vueltas_seleccionadas-1))+1))
 						script_informacion_gui_carrera.MostrarMensajeCentral(TextoJuego.ultima_vuelta, 3);
-					else if(i == ((10*VariablesGlobales.numero_vueltas_seleccionadas)+1))
+					else if(siguiente_contador == ((10*VariablesGlobales.numero_vueltas_seleccionadas)+1))
 							script_informacion_gui_carrera.ActivarHUDFinalCarrera(posicion_carrera_player);
-					if(i == ((10*lap)+1))
+					if(siguiente_contador == ((10*lap)+1))
 						lap++;
-					i++;
+					siguiente_contador++;
 				}
 				if(!final_carrera)
 					StartCoroutine(GestionarFinalCarrera());
@@ -248,9 +248,9 @@ public class GameLogic : MonoBehaviour {
 	/// </summary>
 	public virtual void EstablecerPosicionesFinalCarrera()
 	{
-		for (int i2 = 0; i2 < array_posiciones_finales_players.Length; i2++)
+		for (int i = 0; i < array_posiciones_finales_players.Length; i++)
 		{
-			array_posiciones_finales_players[i2] = 0;
+			array_posiciones_finales_players[i] = 0;
 		}
 		UnityScript.Lang.Array array = (UnityScript.Lang.Array)array_variables_contador;
 		UnityScript.Lang.Array array2 = (UnityScript.Lang.Array)array_variables_contador;
@@ -354,14 +354,14 @@ public class GameLogic : MonoBehaviour {
 	/// </summary>
 	public virtual void CalcularTresPrimeros()
 	{
-		for (int i2 = 0; i2 < 12; i2++)
+		for (int i = 0; i < 12; i++)
 		{
-			if(array_posiciones_finales_players[i2] == 1)
-				VariablesGlobales.array_indice_pilotos_ganadores[0] = i2;
-			else if(array_posiciones_finales_players[i2] == 2)
-					VariablesGlobales.array_indice_pilotos_ganadores[1] = i2;
-				else if(array_posiciones_finales_players[i2] == 3)
-						VariablesGlobales.array_indice_pilotos_ganadores[2] = i2;
+			if(array_posiciones_finales_players[i] == 1)
+				VariablesGlobales.array_indice_pilotos_ganadores[0] = i;
+			else if(array_posiciones_finales_players[i] == 2)
+					VariablesGlobales.array_indice_pilotos_ganadores[1] = i;
+				else if(array_posiciones_finales_players[i] == 3)
+						VariablesGlobales.array_indice_pilotos_ganadores[2] = i;
 		}
 	}
 	
