@@ -19,18 +19,13 @@ public class ChoqueIrreparable : MonoBehaviour
         // All constraints are removed so the explosion can spin and lift the car freely.
         this.rigidbody.constraints = RigidbodyConstraints.None;
         Collider[] colisionadores = Physics.OverlapSphere(this.punto_explosion.position, this.radio_explosion);
-        Collider ua;
-        foreach(Collider ua_loopVar in colisionadores)
+        foreach (Collider colisionador in colisionadores)
         {
-            ua = ua_loopVar;
+            if (colisionador.rigidbody)
             {
-                if (ua.rigidbody)
-                {
-                    // 3.0 is the upward modifier: force is applied as if from 3 units below the
-                    // centre, so bodies are tossed upward.
-                    ua.rigidbody.AddExplosionForce(this.fuerza_explosion, this.punto_explosion.position, this.radio_explosion, 3.0f);
-                }
-
+                // 3.0 is the upward modifier: force is applied as if from 3 units below the
+                // centre, so bodies are tossed upward.
+                colisionador.rigidbody.AddExplosionForce(this.fuerza_explosion, this.punto_explosion.position, this.radio_explosion, 3.0f);
             }
         }
         if (this.efecto_humo)

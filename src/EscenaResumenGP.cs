@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Text;
 using UnityEngine;
 
 /// <summary>
@@ -268,25 +267,25 @@ public class EscenaResumenGP : MonoBehaviour
 			guitext_primero.text = PlayerPrefs.GetString("NombrePiloto", string.Empty);
 			// AI names are saved under keys like "NombrePilotoIA_3". If that key is missing, the
 			// default name at index 2 is used.
-			guitext_segundo.text = PlayerPrefs.GetString(new StringBuilder("NombrePilotoIA_").Append(segundo).ToString(), VariablesGlobales.array_nombres_pilotos_predeterminados[segundo - 1]);
-			guitext_tercero.text = PlayerPrefs.GetString(new StringBuilder("NombrePilotoIA_").Append(tercero).ToString(), VariablesGlobales.array_nombres_pilotos_predeterminados[tercero - 1]);
+			guitext_segundo.text = PlayerPrefs.GetString("NombrePilotoIA_" + segundo, VariablesGlobales.array_nombres_pilotos_predeterminados[segundo - 1]);
+			guitext_tercero.text = PlayerPrefs.GetString("NombrePilotoIA_" + tercero, VariablesGlobales.array_nombres_pilotos_predeterminados[tercero - 1]);
 		}
 		else if (segundo == 0)
 		{
 			guitexture_primero.texture = array_texturas_iconos_ia[primero - 1];
 			guitexture_segundo.texture = array_texturas_iconos_player[VariablesGlobales.GetIndiceIconoPlayer()];
 			guitexture_tercero.texture = array_texturas_iconos_ia[tercero - 1];
-			guitext_primero.text = PlayerPrefs.GetString(new StringBuilder("NombrePilotoIA_").Append(primero).ToString(), VariablesGlobales.array_nombres_pilotos_predeterminados[primero - 1]);
+			guitext_primero.text = PlayerPrefs.GetString("NombrePilotoIA_" + primero, VariablesGlobales.array_nombres_pilotos_predeterminados[primero - 1]);
 			guitext_segundo.text = PlayerPrefs.GetString("NombrePiloto", string.Empty);
-			guitext_tercero.text = PlayerPrefs.GetString(new StringBuilder("NombrePilotoIA_").Append(tercero).ToString(), VariablesGlobales.array_nombres_pilotos_predeterminados[tercero - 1]);
+			guitext_tercero.text = PlayerPrefs.GetString("NombrePilotoIA_" + tercero, VariablesGlobales.array_nombres_pilotos_predeterminados[tercero - 1]);
 		}
 		else if (tercero == 0)
 		{
 			guitexture_primero.texture = array_texturas_iconos_ia[primero - 1];
 			guitexture_segundo.texture = array_texturas_iconos_ia[segundo - 1];
 			guitexture_tercero.texture = array_texturas_iconos_player[VariablesGlobales.GetIndiceIconoPlayer()];
-			guitext_primero.text = PlayerPrefs.GetString(new StringBuilder("NombrePilotoIA_").Append(primero).ToString(), VariablesGlobales.array_nombres_pilotos_predeterminados[primero - 1]);
-			guitext_segundo.text = PlayerPrefs.GetString(new StringBuilder("NombrePilotoIA_").Append(segundo).ToString(), VariablesGlobales.array_nombres_pilotos_predeterminados[segundo - 1]);
+			guitext_primero.text = PlayerPrefs.GetString("NombrePilotoIA_" + primero, VariablesGlobales.array_nombres_pilotos_predeterminados[primero - 1]);
+			guitext_segundo.text = PlayerPrefs.GetString("NombrePilotoIA_" + segundo, VariablesGlobales.array_nombres_pilotos_predeterminados[segundo - 1]);
 			guitext_tercero.text = PlayerPrefs.GetString("NombrePiloto", string.Empty);
 		}
 		else
@@ -294,9 +293,9 @@ public class EscenaResumenGP : MonoBehaviour
 			guitexture_primero.texture = array_texturas_iconos_ia[primero - 1];
 			guitexture_segundo.texture = array_texturas_iconos_ia[segundo - 1];
 			guitexture_tercero.texture = array_texturas_iconos_ia[tercero - 1];
-			guitext_primero.text = PlayerPrefs.GetString(new StringBuilder("NombrePilotoIA_").Append(primero).ToString(), VariablesGlobales.array_nombres_pilotos_predeterminados[primero - 1]);
-			guitext_segundo.text = PlayerPrefs.GetString(new StringBuilder("NombrePilotoIA_").Append(segundo).ToString(), VariablesGlobales.array_nombres_pilotos_predeterminados[segundo - 1]);
-			guitext_tercero.text = PlayerPrefs.GetString(new StringBuilder("NombrePilotoIA_").Append(tercero).ToString(), VariablesGlobales.array_nombres_pilotos_predeterminados[tercero - 1]);
+			guitext_primero.text = PlayerPrefs.GetString("NombrePilotoIA_" + primero, VariablesGlobales.array_nombres_pilotos_predeterminados[primero - 1]);
+			guitext_segundo.text = PlayerPrefs.GetString("NombrePilotoIA_" + segundo, VariablesGlobales.array_nombres_pilotos_predeterminados[segundo - 1]);
+			guitext_tercero.text = PlayerPrefs.GetString("NombrePilotoIA_" + tercero, VariablesGlobales.array_nombres_pilotos_predeterminados[tercero - 1]);
 		}
 	}
 
@@ -311,14 +310,10 @@ public class EscenaResumenGP : MonoBehaviour
 
 	public virtual void AjustarGUI()
 	{
-		guitext_dinero_conseguido.text = new StringBuilder().Append(TextoJuego.dinero_ganado).Append(": $").Append(dinero_conseguido)
-			.ToString();
-		guitext_dinero_total.text = new StringBuilder().Append(TextoJuego.dinero_total).Append(": $").Append(dinero_total)
-			.ToString();
-		guitext_posicion.text = new StringBuilder().Append(TextoJuego.posicion).Append(": ").Append(VariablesGlobales.posicion_player_ultima_carrera)
-			.ToString();
-		guitext_puntos.text = new StringBuilder().Append(TextoJuego.puntos_conseguidos).Append(": ").Append(puntos_conseguidos)
-			.ToString();
+		guitext_dinero_conseguido.text = TextoJuego.dinero_ganado + ": $" + dinero_conseguido;
+		guitext_dinero_total.text = TextoJuego.dinero_total + ": $" + dinero_total;
+		guitext_posicion.text = TextoJuego.posicion + ": " + VariablesGlobales.posicion_player_ultima_carrera;
+		guitext_puntos.text = TextoJuego.puntos_conseguidos + ": " + puntos_conseguidos;
 		if (VariablesGlobales.posicion_player_ultima_carrera == 1)
 		{
 			guitexture_fondo_copa.texture = copa_oro;
@@ -348,9 +343,7 @@ public class EscenaResumenGP : MonoBehaviour
 		{
 			for (int j = 0; j < 18; j++)
 			{
-				clave = new StringBuilder().Append("PUNTUACION_PLAYER_").Append(i).Append("_CIRCUITO_")
-					.Append(j)
-					.ToString();
+				clave = "PUNTUACION_PLAYER_" + i + "_CIRCUITO_" + j;
 				matriz_puntuaciones[i, j] = PlayerPrefs.GetInt(clave);
 				array_puntuaciones_totales[i] = array_puntuaciones_totales[i] + matriz_puntuaciones[i, j];
 			}

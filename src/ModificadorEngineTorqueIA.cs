@@ -10,8 +10,7 @@ public class ModificadorEngineTorqueIA : MonoBehaviour {
 	// Use this for initialization
 	public virtual void Start () {
 		
-		var GameLogic = GameObject.Find("GameLogic");
-		script_clima_carrera = (ClimaCarrera)GameLogic.GetComponent(typeof(ClimaCarrera));
+		script_clima_carrera = (ClimaCarrera)GameObject.Find("GameLogic").GetComponent(typeof(ClimaCarrera));
 		
 	}
 	
